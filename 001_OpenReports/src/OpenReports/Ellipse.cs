@@ -1,0 +1,177 @@
+using System;
+using System.Xml.Linq;
+using System.Drawing;
+using iTextSharp.text.pdf;
+using iTextSharp.text;
+
+namespace OpenReports
+{
+    public class Ellipse : PrintableItem
+    {
+        private float _height = 0;
+        private float _width = 0;
+
+        private Color _borderColor = Color.Black;
+        private Color _backgroundColor = Color.Black;
+        private float _borderSize = 1;
+        private bool _fill = false;
+
+        public Ellipse(string id)
+            : base(id)
+        {
+
+        }
+        public Ellipse(XElement rectangle)
+            : base(rectangle)
+        {
+            try
+            {
+                _width = Convert.ToSingle(rectangle.Attribute("Width").Value);
+            }
+            catch (Exception)
+            {
+                _width = 0;
+            }
+            try
+            {
+                _height = Convert.ToSingle(rectangle.Attribute("Height").Value);
+            }
+            catch (Exception)
+            {
+                _height = 0;
+            }
+
+            try
+            {
+                _backgroundColor = Utility.ConvertToColor(rectangle.Attribute("BackgroundColor").Value);
+            }
+            catch (Exception)
+            {
+                _backgroundColor = Color.Black;
+            }
+
+            try
+            {
+                _borderColor = Utility.ConvertToColor(rectangle.Attribute("BorderColor").Value);
+            }
+            catch (Exception)
+            {
+                _borderColor = Color.Black;
+            }
+            try
+            {
+                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value);
+            }
+            catch (Exception)
+            {
+                _borderSize = 1;
+            }
+
+
+            try
+            {
+                _fill = Convert.ToBoolean(rectangle.Attribute("Fill").Value);
+            }
+            catch (Exception)
+            {
+                _fill = false;
+            }
+            _syncronize();
+        }
+        public float Height
+        {
+            get
+            {
+                return _height;
+            }
+            set
+            {
+                _height = value;
+            }
+        }
+        public float Width
+        {
+            get
+            {
+                return _width;
+            }
+            set
+            {
+                _width = value;
+            }
+        }
+        public Color BorderColor
+        {
+            get
+            {
+                return _borderColor;
+            }
+            set
+            {
+                _borderColor = value;
+            }
+        }
+        public Color BackgroundColor
+        {
+            get
+            {
+                return _backgroundColor;
+            }
+            set
+            {
+                _backgroundColor = value;
+            }
+        }
+        public float BorderSize
+        {
+            get
+            {
+                return _borderSize;
+            }
+            set
+            {
+                _borderSize = value;
+            }
+        }
+        public bool Fill
+        {
+            get
+            {
+                return _fill;
+            }
+            set
+            {
+                _fill = value;
+            }
+        }
+        protected override void _syncronize()
+        {
+            base._syncronize();
+            _element.SetAttributeValue("BorderColor", Utility.ConvertToARGBString(_borderColor));
+            _element.SetAttributeValue("BorderSize", _borderSize);
+            _element.SetAttributeValue("BackgroundColor", Utility.ConvertToARGBString(_backgroundColor));
+            _element.SetAttributeValue("Fill", _fill);
+            _element.SetAttributeValue("Height", _height);
+            _element.SetAttributeValue("Width", _width);
+        }
+
+        public override PrintableItemsTypes Type
+        {
+            get
+            {
+                return PrintableItemsTypes.Ellipse;
+            }
+        }
+
+        public override void PrintMe(PdfContentByte cb)
+        {
+            iTextPen pen = new iTextPen(_borderSize);
+            pen.SetForegroung(_borderColor);
+            if (_fill)
+            {
+                pen.SetBackground(_backgroundColor);
+            }
+            cb.FromTopDrawEllipse(pen, Utility.MillimetersToPoint(_x), Utility.MillimetersToPoint(_y), Utility.MillimetersToPoint(_width), Utility.MillimetersToPoint(_height));
+        }
+    }
+}

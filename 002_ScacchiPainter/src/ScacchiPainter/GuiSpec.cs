@@ -1,0 +1,14 @@
+namespace ScacchiPainter.GuiSpec
+{
+    public enum PainterMode
+    {
+        Composing,
+        Drawing
+    }
+    public enum GuiOperation
+    {
+        Move,
+        Copy,
+        Swap
+    }
+}

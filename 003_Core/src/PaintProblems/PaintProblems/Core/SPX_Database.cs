@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace ScacchiPainter.Core
+{
+    public static class SPX_Database
+    {
+
+        public static bool CheckXMLDocument(System.Xml.Linq.XDocument XDoc)
+        {
+            System.Xml.XmlReader xsd = System.Xml.XmlReader.Create(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ScacchiPainter.Core.ScacchiPainter.xsd"));
+            System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
+            settings.Schemas.Add(null, xsd);
+            settings.ValidationType = System.Xml.ValidationType.Schema;
+            System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
+            try
+            {
+                while (reader.Read())
+                {
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+
+            var version = new Version(XDoc.Element("ScacchiPainterDatabase").Attribute("version").Value);
+            List<Version> SupportedVersions = new List<Version> { new Version(0, 1, 0, 0), new Version(0, 1, 0, 1), new Version(0, 1, 0, 2),
+                                                                  new Version(0, 1, 0, 3) };
+            if (SupportedVersions.Contains(version))
+                return true;
+            else return false;
+        }
+        public static string ConvertToBase64String(string text)
+        {
+            //convert the string to byte array
+            char[] theCharArray = text.ToCharArray();
+            byte[] byteArray = new byte[theCharArray.Length];
+            for (int index = 0; index < theCharArray.Length; index++)
+            {
+                byteArray[index] = (byte)theCharArray[index];
+            }
+            //convert the byte array to base64 string
+            return Convert.ToBase64String(byteArray, 0, byteArray.Length);
+        }
+
+        public static string ConvertFromBase64String(string text)
+        {
+            byte[] theByteArray = Convert.FromBase64String(text);
+            StringBuilder sb = new StringBuilder();
+            foreach (byte theByte in theByteArray)
+            {
+                sb.Append((char)theByte);
+            }
+            return sb.ToString();
+        }
+    }
+}
