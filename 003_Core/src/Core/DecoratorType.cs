@@ -36,6 +36,14 @@ namespace ScacchiPainter.Core
         /// <summary>
         /// The style of the border: Continue/Dash/Dot
         /// </summary>
-        BorderStyle
+        BorderStyle,
+        /// <summary>
+        /// The color of the border of the cell
+        /// </summary>
+        BorderColor,
+        Italic,
+        Oblique,
+        Bold,
+        Underline
     }
 }

@@ -560,7 +560,7 @@ namespace ScacchiPainter.Core
                         moves = Math.Truncate(moves) + decimal.One;
                         _options.Add("WhiteToPlay");
                     }
-                    if (_probleminfo.StipulationType == ProblemStipulationTypes.StipulationTypeO)  // mat
+                    if (_probleminfo.StipulationType == ProblemStipulationsType.Other)  // mat
                     {
                         string ender = "#";
                         if (_probleminfo.StipulationObjective == ProblemStipulationsObjective.Stalemate)

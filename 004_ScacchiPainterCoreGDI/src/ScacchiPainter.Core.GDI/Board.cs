@@ -351,7 +351,7 @@ namespace ScacchiPainter.Core.GDI
 
             foreach (Piece p in posinfo.Pieces)
             {
-                if (p.Type != PieceTypes.Unknown)
+                if (p.Type != PieceTypes.None)
                 {
                     pos = new System.Drawing.PointF(_Marginpx + ((int)p.Location.Column * CellSize.Width), _Marginpx + ((int)p.Location.Traverse * CellSize.Height));
 

@@ -125,7 +125,7 @@ namespace ScacchiPainter.Core.GDI
             float newx = 0;
             float newy = 0;
 
-            CellDecorator decBgColor = Decorators.Where(d => d.Type == DecoratorType.BackGroundColor).FirstOrDefault();
+            CellDecorator decBgColor = Decorators.Where(d => d.Type == DecoratorType.BackColor).FirstOrDefault();
             Color decBgColorvalue = Color.Transparent;
             if (decBgColor != null)
             {
@@ -166,13 +166,13 @@ namespace ScacchiPainter.Core.GDI
             {
                 var decUnderlinevalue = decUnderline.Value == "true";
             }
-            CellDecorator decBorderDashStyle = Decorators.Where(d => d.Type == DecoratorType.BorderDashStyle).FirstOrDefault();
+            CellDecorator decBorderDashStyle = Decorators.Where(d => d.Type == DecoratorType.BorderStyle).FirstOrDefault();
             DashStyle decBorderDashStylevalue = DashStyle.Solid;
             if (decBorderDashStyle != null)
             {
                 decBorderDashStylevalue = (DashStyle)Enum.Parse(typeof(DashStyle), decBorderDashStyle.Value);
             }
-            CellDecorator decBorderWidth = Decorators.Where(d => d.Type == DecoratorType.BorderWidth).FirstOrDefault();
+            CellDecorator decBorderWidth = Decorators.Where(d => d.Type == DecoratorType.BorderSize).FirstOrDefault();
             float decBorderWidthvalue = 0;
             if (decBorderWidth != null)
             {

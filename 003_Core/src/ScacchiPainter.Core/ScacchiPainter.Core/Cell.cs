@@ -17,6 +17,10 @@ namespace ScacchiPainter.Core
 
         public Piece Piece { get { return _piece; } set { _piece = value; } }
 
+        public Cell(CellLocation location) : this(location, null)
+        {
+        }
+
         public Cell(CellLocation location, Piece piece)
         {
             _location = location;
