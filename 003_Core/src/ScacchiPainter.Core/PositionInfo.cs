@@ -799,6 +799,12 @@ namespace ScacchiPainter.Core
                             fairyparm += "S"; break;
                         case PieceTypes.Pawn:
                             fairyparm += "P"; break;
+                        case PieceTypes.HorseQueen:
+                            fairyparm += "AM"; break;
+                        case PieceTypes.HorseTower:
+                            fairyparm += "EM"; break;
+                        case PieceTypes.HorseBishop:
+                            fairyparm += "PR"; break;
                     }
                 }
                 else
