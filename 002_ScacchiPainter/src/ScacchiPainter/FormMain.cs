@@ -445,6 +445,7 @@ namespace ScacchiPainter
 			DatabasePositions myNewDb = null;
 
 			frmSaveParams.SaveParmsResults res = ScacchiPainter.frmSaveParams.SaveParmsResults.ReplaceFile;
+			int posr = 0;
 
 			if (_currentFileName == "" || _currentFileName == GlobalResource.NoName || !File.Exists(_currentFileName) || saveas)
 			{
@@ -469,6 +470,7 @@ namespace ScacchiPainter
 					{
 						if (f.ShowDialog() == DialogResult.Cancel) return;
 						res = f.SaveParmResult;
+						posr = f.NumeroPosizione;
 					}
 				}
 				_currentFileName = savefile.FileName;
@@ -488,6 +490,13 @@ namespace ScacchiPainter
 						break;
 					case ScacchiPainter.frmSaveParams.SaveParmsResults.Insert:
 						_myDbPositions.AddRange(myNewDb);
+						break;
+					case ScacchiPainter.frmSaveParams.SaveParmsResults.ReplaceSinglePosition:
+						myNewDb[posr] = _myDbPositions[_currentPositionIndex];
+						myNewDb.lastIndex = _currentPositionIndex = posr;
+						_myDbPositions = myNewDb;
+						txtPosition.Text = (posr + 1).ToString();
+						lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 						break;
 				}
 			}

@@ -343,6 +343,9 @@ namespace ScacchiPainter
         private void setattr_Click(object sender, EventArgs e)
         {
             _workingPosition.GetPieceAtPosition(_myBoard.SelectedCell.Location).FairyAttribute = (PieceAttributes)((ToolStripMenuItem)sender).Tag;
+            HasChanged = true;
+            ReloadBoardSettings();
+            PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -370,6 +373,9 @@ namespace ScacchiPainter
                 FairyPieceInfo info = frm.InfoPezzo;
                 piece.FairyType = info.Codice;
                 piece.FairyParms = frm.Params;
+                HasChanged = true;
+                ReloadBoardSettings();
+                PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
             }
         }
 
