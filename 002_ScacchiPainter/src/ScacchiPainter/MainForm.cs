@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Drawing.ImagingPlus;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -14,11 +13,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ScacchiPainter.Options.OptionsForm;
-using ScacchiPainter.Popeye.RunningEngineGui;
-using ScacchiPainter.Title;
-using About = ScacchiPainter.Title.About;
-using ClipboardFormat = ScacchiPainter.Core.ClipboardFormat;
 
 
 namespace ScacchiPainter

@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using ScacchiPainter.Core;
-using ScacchiPainter.Core.PopeyeInterface;
 using ScacchiPainter.GuiSpec;
 using ScacchiPainter.Properties;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
-using ScacchiPainter.Core.Drawing;
 using ScacchiPainter.Properties;
 
 namespace ScacchiPainter

@@ -10,9 +10,6 @@ using System.Drawing.Drawing2D;
 using ScacchiPainter.Core.GDI;
 using System.Drawing.Imaging;
 using System.Linq;
-using Annotation = ScacchiPainter.Core.ExternalSolver.Annotation;
-using AnnotationsType = ScacchiPainter.GuiSpec.SolutionDisplay.AnnotationsType;
-using DisplayOption = ScacchiPainter.GuiSpec.SolutionDisplay.AnnotationsDisplayOption;
 using ScacchiPainter.Printing;
 using ScacchiPainter.Resources;
 
