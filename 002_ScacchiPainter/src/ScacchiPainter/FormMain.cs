@@ -42,13 +42,13 @@ namespace ScacchiPainter
 			var dib = new DIB(ms);
 			iData.SetData(DataFormats.Bitmap, ms);
 			iData.SetData(DataFormats.Dib, dib.MyStream);
-			iData.SetData(DataFormats.Html, "<img src=\"http://www.diagrams.example/generatediagram.aspx?diagcode=" + _workingPosition.GetNotation(NotationTypes.Fen) + "\" />");
+			iData.SetData(DataFormats.Html, "<img src=\"http://www.diagrams.example/generatediagram.aspx?diagcode=" + _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema) + "\" />");
 			Clipboard.SetDataObject(iData, true);
 		}
 
 		private void CopyAsNotation(object sender, EventArgs e)
 		{
-			var notation = _workingPosition.GetNotation(NotationTypes.Fen);
+			var notation = _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema);
 
 			var iData = new DataObject();
 			iData.SetData(DataFormats.Text, notation);
@@ -421,7 +421,7 @@ namespace ScacchiPainter
 			txtPrizeDesc.Text = _workingPosition.PrizeDescription;
 			txtPrizeRank.Text = _workingPosition.PrizeRanking.ToString();
 			txtDescStipulation.Text = _workingPosition.ProblemInfo.OtherTypeDesc;
-			lblFEN.Text = _workingPosition.GetNotation(NotationTypes.Fen);
+			lblFEN.Text = _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema);
 		}
 
 		private void LoadPosSetScreenData()
@@ -494,7 +494,7 @@ namespace ScacchiPainter
 
 			var fileType = Extensions.GetSupportedFileTypeFromFilename(_currentFileName).ExtensionType;
 
-			if (fileType == Extensions.SupportedExtension.Scp)
+			if (fileType == Extensions.SupportedExtension.ScacchiPainter_1_5)
 			{
 				try
 				{
@@ -506,7 +506,7 @@ namespace ScacchiPainter
 				}
 			}
 
-			if (fileType == Extensions.SupportedExtension.Scpx)
+			if (fileType == Extensions.SupportedExtension.ScacchiPainter_2)
 			{
 				try
 				{
@@ -518,7 +518,7 @@ namespace ScacchiPainter
 				}
 			}
 
-			if (fileType == Extensions.SupportedExtension.Pbp)
+			if (fileType == Extensions.SupportedExtension.Problemiste)
 			{
 				try
 				{
@@ -635,7 +635,7 @@ namespace ScacchiPainter
 
 			var fileType = Extensions.GetSupportedFileTypeFromFilename(fileName).ExtensionType;
 
-			if (fileType == Extensions.SupportedExtension.Scp)
+			if (fileType == Extensions.SupportedExtension.ScacchiPainter_1_5)
 			{
 				try
 				{
@@ -648,7 +648,7 @@ namespace ScacchiPainter
 				}
 			}
 
-			if (fileType == Extensions.SupportedExtension.Scpx)
+			if (fileType == Extensions.SupportedExtension.ScacchiPainter_2)
 			{
 				try
 				{
@@ -661,7 +661,7 @@ namespace ScacchiPainter
 				}
 			}
 
-			if (fileType == Extensions.SupportedExtension.Pbp)
+			if (fileType == Extensions.SupportedExtension.Problemiste)
 			{
 				try
 				{
@@ -765,7 +765,7 @@ namespace ScacchiPainter
 				int tmpi = 0;
 				foreach (PositionInfo pos in _myDbPositions)
 				{
-					if (pos.GetNotation(NotationTypes.Fen) == f.SelectedNotation)
+					if (pos.GetNotation(NotationTypes.AccademiaDelProblema) == f.SelectedNotation)
 					{
 						_currentPositionIndex = tmpi;
 						LoadPosition();

@@ -382,7 +382,7 @@ namespace ScacchiPainter
 
         private void neutralToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetPieceColor(PieceColors.Neutral);
+            SetPieceColor(PieceColors.Both);
         }
 
         private void SetPieceColor(PieceColors colore)
@@ -444,7 +444,7 @@ namespace ScacchiPainter
 
         private Piece GetPieceForPictureBox(PictureBox pic)
         {
-            Piece toreturn = new Piece(PieceTypes.None, PieceColors.White, CellColumns.a, CellRows._1);
+            Piece toreturn = new Piece(PieceTypes.None, PieceColors.White, CellColumns.ColA, CellRows.Row1);
 
             string[] info = pic.Tag.ToString().Split('_');
             if (info.Length!=2)

@@ -28,7 +28,7 @@ namespace ScacchiPainter.dialogs
 
         private Color GetBGColor()
         {
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBGColor).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BackColor).FirstOrDefault();
             if (d != null)
                 return ColorTranslator.FromHtml(d.Value);
             else
@@ -36,7 +36,7 @@ namespace ScacchiPainter.dialogs
         }
         private Color GetFOColor()
         {
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellFGColor).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.ForeColor).FirstOrDefault();
             if (d != null)
                 return ColorTranslator.FromHtml(d.Value);
             else
@@ -44,7 +44,7 @@ namespace ScacchiPainter.dialogs
         }
         private int GetBorderSize()
         {
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBorderSize).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BorderSize).FirstOrDefault();
             if (d != null)
             {
                 int bs = 0;
@@ -56,7 +56,7 @@ namespace ScacchiPainter.dialogs
         }
         private Graph.DashStyle GetBorderStyle()
         {
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBorderStyle).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BorderStyle).FirstOrDefault();
             if (d != null)
                 return (Graph.DashStyle)Enum.Parse(typeof(Graph.DashStyle), d.Value);
             else
@@ -75,13 +75,13 @@ namespace ScacchiPainter.dialogs
         private void SetBGColor(Color color)
         {
             picBG.BackColor = color;
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBGColor).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BackColor).FirstOrDefault();
             if (d == null)
             {
                 d = new CellDecorator();
                 d.Column = _cella.Location.Column;
                 d.Traverse = _cella.Location.Traverse;
-                d.Type = DecoratorType.CellBGColor;
+                d.Type = DecoratorType.BackColor;
                 _Decorators.Add(d);
             }
             d.Value = ColorTranslator.ToHtml(color);
@@ -99,13 +99,13 @@ namespace ScacchiPainter.dialogs
         private void SetFoColor(Color color)
         {
             picFO.BackColor = color;
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellFGColor).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.ForeColor).FirstOrDefault();
             if (d == null)
             {
                 d = new CellDecorator();
                 d.Column = _cella.Location.Column;
                 d.Traverse = _cella.Location.Traverse;
-                d.Type = DecoratorType.CellFGColor;
+                d.Type = DecoratorType.ForeColor;
                 _Decorators.Add(d);
             }
             d.Value = ColorTranslator.ToHtml(color);
@@ -122,13 +122,13 @@ namespace ScacchiPainter.dialogs
         private void tbBorderSize_ValueChanged(object sender, EventArgs e)
         {
             int size = tbBorderSize.Value;
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBorderSize).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BorderSize).FirstOrDefault();
             if (d == null && size > 0)
             {
                 d = new CellDecorator();
                 d.Column = _cella.Location.Column;
                 d.Traverse = _cella.Location.Traverse;
-                d.Type = DecoratorType.CellBorderSize;
+                d.Type = DecoratorType.BorderSize;
                 d.Value = size.ToString();
                 _Decorators.Add(d);
             }
@@ -156,13 +156,13 @@ namespace ScacchiPainter.dialogs
             if (_Decorators == null)
                 return;
             var ds = dashStyle;
-            var d = _Decorators.Where(x => x.Type == DecoratorType.CellBorderStyle).FirstOrDefault();
+            var d = _Decorators.Where(x => x.Type == DecoratorType.BorderStyle).FirstOrDefault();
             if (d == null && ds != Graph.DashStyle.Solid)
             {
                 d = new CellDecorator();
                 d.Column = _cella.Location.Column;
                 d.Traverse = _cella.Location.Traverse;
-                d.Type = DecoratorType.CellBorderStyle;
+                d.Type = DecoratorType.BorderStyle;
                 d.Value = Enum.GetName(typeof(Graph.DashStyle), ds);
                 _Decorators.Add(d);
             }

@@ -252,9 +252,9 @@ namespace ScacchiPainter
                 lstDebugArea.Items.Add(str);
                 //try to detect if it's a solution line
                 var r = new Regex(@"(?:\s+)(?<n>[1-9])\.(?<sA>\.\.|(?:(?<cpA>[a-h][1-8])[-\*](?<caA>[a-h][1-8])|(?<pA>[a-zA-Z]+)(?<cpA>[a-h][1-8])[-\*](?<caA>[a-h][1-8]))(?<efA>\[[^\[]*\])?(?<prA>=[a-zA-Z]*)?(?<ckA>\s\+)?\s[\+]?)(?:[\?!#=\+]|(?<sB>(?:(?<cpB>[a-h][1-8])[-\*](?<caB>[a-h][1-8])|(?<pB>[a-zA-Z]+)(?<cpB>[a-h][1-8])[-\*](?<caB>[a-h][1-8]))(?<efB>\[[^\[]*\])?(?<prB>=[a-zA-Z]*)?(?<ckB>\s\+)?)(?<end>\s[#=\+])?)\s?");
-                switch (r.Matches(str).Count > 0 ? PopeyeInterface.DataReceivedTypes.LineSolution : PopeyeInterface.DataReceivedTypes.Commentary)
+                switch (r.Matches(str).Count > 0 ? PopeyeInterface.DataReceivedTypes.SolutionRow : PopeyeInterface.DataReceivedTypes.InfoRow)
                 {
-                    case PopeyeInterface.DataReceivedTypes.LineSolution:
+                    case PopeyeInterface.DataReceivedTypes.SolutionRow:
                         {
                             txtSolution.AppendText(str + "\r\n");
                             txtSolution.Select(cPos, txtSolution.TextLength);
@@ -263,7 +263,7 @@ namespace ScacchiPainter
                             txtSolution.SelectionLength = 0;
                             break;
                         }
-                    case PopeyeInterface.DataReceivedTypes.Commentary:
+                    case PopeyeInterface.DataReceivedTypes.InfoRow:
                         {
                             //show commentary lines only in verbose mode
                             if (Settings.Default.PopeyeVerboseMode)
@@ -439,14 +439,14 @@ namespace ScacchiPainter
 
         private void btnRotateCW_Click(object sender, EventArgs e)
         {
-            _workingPosition.ModifyBoard(PositionInfo.ModifyTypes.RotateCW);
+            _workingPosition.ModifyBoard(PositionInfo.ModifyTypes.Rotation90);
             PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
             HasChanged = true;
         }
 
         private void btnRotateCCW_Click(object sender, EventArgs e)
         {
-            _workingPosition.ModifyBoard(PositionInfo.ModifyTypes.RotateCCW);
+            _workingPosition.ModifyBoard(PositionInfo.ModifyTypes.Rotation270);
             PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
             HasChanged = true;
         }
@@ -673,7 +673,7 @@ namespace ScacchiPainter
             CellDecorator decSize = _workingPosition.CellDecorators.Where(cd => cd.Type == DecoratorType.BorderSize &&
                                                                             cd.Column == _myBoard.SelectedCell.Location.Column &&
                                                                             cd.Traverse == _myBoard.SelectedCell.Location.Traverse).FirstOrDefault();
-            CellDecorator decDash = _workingPosition.CellDecorators.Where(cd => cd.Type == DecoratorType.DashStyle &&
+            CellDecorator decDash = _workingPosition.CellDecorators.Where(cd => cd.Type == DecoratorType.BorderStyle &&
                                                                             cd.Column == _myBoard.SelectedCell.Location.Column &&
                                                                             cd.Traverse == _myBoard.SelectedCell.Location.Traverse).FirstOrDefault();
             if (decColor != null)
@@ -714,7 +714,7 @@ namespace ScacchiPainter
                 decDash = new CellDecorator{
                     Column = _myBoard.SelectedCell.Location.Column,
                             Traverse = _myBoard.SelectedCell.Location.Traverse,
-                            Type = DecoratorType.DashStyle,
+                            Type = DecoratorType.BorderStyle,
                             Value = Enum.GetName(typeof(DashStyle),DashStyle.Solid),
                 };
                 _workingPosition.CellDecorators.Add(decDash);
@@ -736,7 +736,7 @@ namespace ScacchiPainter
             {
                 _workingPosition.CellDecorators = new List<CellDecorator>();
             }
-            CellDecorator decColor = _workingPosition.CellDecorators.Where(cd => cd.Type == DecoratorType.FillColor &&
+            CellDecorator decColor = _workingPosition.CellDecorators.Where(cd => cd.Type == DecoratorType.BackColor &&
                                                                             cd.Column == _myBoard.SelectedCell.Location.Column &&
                                                                             cd.Traverse == _myBoard.SelectedCell.Location.Traverse).FirstOrDefault();
  
@@ -749,7 +749,7 @@ namespace ScacchiPainter
                 decColor = new CellDecorator{
                     Column = _myBoard.SelectedCell.Location.Column,
                             Traverse = _myBoard.SelectedCell.Location.Traverse,
-                            Type = DecoratorType.FillColor,
+                            Type = DecoratorType.BackColor,
                             Value = ColorTranslator.ToHtml(Settings.Default.CellDecoratorsFillColor),
                 };
                 _workingPosition.CellDecorators.Add(decColor);
