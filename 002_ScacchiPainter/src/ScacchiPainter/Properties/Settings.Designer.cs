@@ -499,7 +499,7 @@ namespace ScacchiPainter.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("255, 0, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("200, 0, 0")]
         public global::System.Drawing.Color CellDecoratorsBorderColor {
             get {
                 return ((global::System.Drawing.Color)(this["CellDecoratorsBorderColor"]));
@@ -511,7 +511,7 @@ namespace ScacchiPainter.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("255, 255, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("255, 255, 128")]
         public global::System.Drawing.Color CellDecoratorsFillColor {
             get {
                 return ((global::System.Drawing.Color)(this["CellDecoratorsFillColor"]));
