@@ -10,9 +10,6 @@ using System.Drawing.Drawing2D;
 using ScacchiPainter.Core.GDI;
 using System.Drawing.Imaging;
 using System.Linq;
-using Annotation = ScacchiPainter.Core.ExternalSolver.Annotation;
-using AnnotationsType = ScacchiPainter.GuiSpec.SolutionDisplay.AnnotationsType;
-using DisplayOption = ScacchiPainter.GuiSpec.SolutionDisplay.AnnotationsDisplayOption;
 using ScacchiPainter.Printing;
 using ScacchiPainter.Resources;
 
@@ -391,7 +388,7 @@ namespace ScacchiPainter
 
         private void neutralToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetPieceColor(PieceColors.Neutral);
+            SetPieceColor(PieceColors.Both);
         }
 
         private void SetPieceColor(PieceColors colore)
@@ -453,7 +450,7 @@ namespace ScacchiPainter
 
         private Piece GetPieceForPictureBox(PictureBox pic)
         {
-            Piece toreturn = new Piece(PieceTypes.None, PieceColors.White, CellColumns.a, CellRows._1);
+            Piece toreturn = new Piece(PieceTypes.None, PieceColors.White, CellColumns.ColA, CellRows.Row1);
 
             string[] info = pic.Tag.ToString().Split('_');
             if (info.Length!=2)
