@@ -167,6 +167,7 @@ namespace ScacchiPainter.Core
             this._color = color;
             this._location = new CellLocation(column, traverse);
             this._rotation = rotation;
+            this._fairy = "";
         }
 
         /// <summary>

@@ -1014,7 +1014,7 @@ namespace ScacchiPainter.Core
             {
                 clone.Pieces.Add(new Piece(piece.Type, piece.Color, piece.Location.Column, piece.Location.Traverse, piece.Rotation,piece.FairyAttribute )
                 {
-                    FairyParms =piece.FairyParms,
+                    FairyParms =(string[])piece.FairyParms.Clone(),
                     FairyType =piece.FairyType 
                 });
             }
@@ -1030,17 +1030,11 @@ namespace ScacchiPainter.Core
             }
             if (this._cellDecorators != null)
             {
-                var decs = new CellDecorator[_cellDecorators.Count]; ;
-                _cellDecorators.CopyTo(decs);
                 clone.CellDecorators = new List<CellDecorator>();
-                clone.CellDecorators.AddRange(decs);
+                clone.CellDecorators.AddRange(_cellDecorators.Select(d => new CellDecorator { Column = d.Column, Traverse = d.Traverse, Type = d.Type, Value = d.Value }));
             }
-            ProblemComposer[] autori = new ProblemComposer[_composers.Count];
-            this._composers.CopyTo(autori);
-            clone.Composers.AddRange(autori);
-            Twin[] twins = new Twin[_twins.Count];
-            this._twins.CopyTo(twins);
-            clone.Twins.AddRange(_twins);
+            clone.Composers.AddRange(_composers.Select(c => new ProblemComposer(c.NameAndSurname, c.Address, c.City, c.Phone) { ZipCode = c.ZipCode, StateOrProvince = c.StateOrProvince, Country = c.Country }));
+            clone.Twins.AddRange(_twins.Select(t => new Twin { Type = t.Type, Value1 = t.Value1, Value2 = t.Value2, Value3 = t.Value3, Mode = t.Mode }));
 
             clone.Date = _date.Date;
             clone.Note = string.IsNullOrEmpty(this._note) ? "" : _note.ToString();

@@ -3,6 +3,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 namespace ScacchiPainter.Core
 {
     public class DatabasePositions : List<PositionInfo>
@@ -201,26 +202,27 @@ namespace ScacchiPainter.Core
                 else
                 {
                     int valpezzo = (int)px.Type;
+                    PieceRotation rotazione = px.Rotation;
                     if (px.Type == PieceTypes.Horse)
                     {
-                        if (px.Rotation == PieceRotation.Clockwise45 || px.Rotation == PieceRotation.Clockwise135 || px.Rotation == PieceRotation.Counterclockwise45 || px.Rotation == PieceRotation.Counterclockwise135)
+                        if (rotazione == PieceRotation.Clockwise45 || rotazione == PieceRotation.Clockwise135 || rotazione == PieceRotation.Counterclockwise45 || rotazione == PieceRotation.Counterclockwise135)
                         {
 
                             valpezzo = 10;
-                            px.Rotation = px.Rotation - 1;
+                            rotazione = rotazione - 1;
                         }
                     }
                     int colorepezzo = (int)px.Color;
                     valpezzo = valpezzo + (colorepezzo * 10) - 10;
-                    if (px.Rotation == PieceRotation.UpsideDown)
+                    if (rotazione == PieceRotation.UpsideDown)
                     {
                         valpezzo = -valpezzo;
                     }
-                    if (px.Rotation == PieceRotation.Clockwise90)
+                    if (rotazione == PieceRotation.Clockwise90)
                     {
                         valpezzo = valpezzo + 30;
                     }
-                    if (px.Rotation == PieceRotation.Counterclockwise90)
+                    if (rotazione == PieceRotation.Counterclockwise90)
                     {
                         valpezzo = -valpezzo - 30;
                     }
@@ -232,7 +234,6 @@ namespace ScacchiPainter.Core
             }
             if (this.Count >= 1)
             {
-                pos = this[0];
                 foreach (Int16 ipos in posiz)
                 {
                     file.Write(ipos);
@@ -256,8 +257,8 @@ namespace ScacchiPainter.Core
                     file.Write(string.Empty.Trim().PadRight(55, ' ').Substring(0, 55).ToCharArray());
                     file.Write(string.Empty.Trim().PadRight(55, ' ').Substring(0, 55).ToCharArray());
                 }
-                file.Write(pos.Source.Trim().PadRight(55, ' ').Substring(0, 55).ToCharArray());
-                file.Write(pos.Note.Trim().ToCharArray());
+                file.Write((pos.Source ?? "").Trim().PadRight(55, ' ').Substring(0, 55).ToCharArray());
+                file.Write((pos.Note ?? "").Trim().ToCharArray());
             }
             file.Close();
         }
@@ -530,6 +531,8 @@ namespace ScacchiPainter.Core
                 #endregion
 
                 #region "Twins"
+                if (posElem.Element("Twins").Attribute("TwinSequenceTypes") != null) try { item.TwinSequence = (TwinSequenceTypes)Enum.Parse(typeof(TwinSequenceTypes), posElem.Element("Twins").Attribute("TwinSequenceTypes").Value.Trim()); }
+                    catch (Exception) { }
                 foreach (XElement twinElem in posElem.Element("Twins").Elements("Twin"))
                 {
                     Twin twinInfo = new Twin();
@@ -780,7 +783,7 @@ namespace ScacchiPainter.Core
                 #endregion
                 #region "Twins"
                 XElement twinsElem = new XElement("Twins");
-                twinsElem.Add(new XAttribute("TwinSequenceTypes", Enum.GetName(typeof(TwinSequenceTypes), TwinSequenceTypes.Normal)));
+                twinsElem.Add(new XAttribute("TwinSequenceTypes", Enum.GetName(typeof(TwinSequenceTypes), position.TwinSequence)));
                 foreach (Twin twinInfo in position.Twins)
                 {
                     XElement twinElem = new XElement("Twin");
@@ -1009,9 +1012,49 @@ namespace ScacchiPainter.Core
             file.Close();
         }
 
+        // inverso di LoadFromProblemiste: intestazione, 96 byte per posizione, poi i testi (Int16 lunghezza + byte)
         public void SaveProblemiste(string filename)
         {
-            throw new NotImplementedException("This function is not implemented!");
+            BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
+            BinaryWriter testi = new BinaryWriter(new MemoryStream());
+            long inizioTesti = 2 + this.Count * 96;
+            file.Write((byte)(this.Count - 1));
+            file.Write((byte)0);
+            foreach (PositionInfo info in this)
+            {
+                ProblemComposer auth = info.Composers.Count > 0 ? info.Composers[0] : new ProblemComposer();
+                List<byte> gemelli = new List<byte> { (byte)(info.TwinSequence == TwinSequenceTypes.Progressive ? 126 : 127) };
+                foreach (Twin twin in info.Twins)
+                {
+                    gemelli.Add(ProblemisteUtility.GetByteByValue(twin.Type.ToString(), 57, b => ProblemisteUtility.GetTwinTypeByByte(b).ToString()));
+                    gemelli.Add(ProblemisteUtility.GetByteByValue(twin.Value1, 95, ProblemisteUtility.GetTwinCell1ByByte));
+                    gemelli.Add(ProblemisteUtility.GetByteByValue(twin.Value2, 95, ProblemisteUtility.GetTwinCell2ByByte));
+                    gemelli.Add(GetProblemistePieceByte(twin.Value3));
+                }
+                file.Write((short)0);
+                file.Write(ProblemisteUtility.GetByteFromProblemType(info.ProblemInfo));
+                file.Write((byte)Math.Truncate(info.ProblemInfo.Moves));
+                Func<string, byte[]> testo = s => (s ?? "").Select(c => (byte)c).ToArray();
+                foreach (byte[] b in new[] { testo(string.Join(";", info.Composers.Select(c => c.NameAndSurname))), testo(info.Source),
+                    testo(info.PrizeRanking + "." + info.PrizeDescription), testo(auth.Address), testo(info.Note), gemelli.ToArray(), testo(auth.City) })
+                {
+                    file.Write((int)(inizioTesti + testi.BaseStream.Length));
+                    testi.Write((short)b.Length);
+                    testi.Write(b);
+                }
+                for (int ix = 0; ix < 64; ix++)
+                {
+                    Piece p = info.GetPieceAtPosition(new CellLocation((CellColumns)(ix % 8), (CellRows)(ix / 8)));
+                    file.Write(GetProblemistePieceByte(p == null ? "" : PieceFunctions.GetShortPieceDesc(p)));
+                }
+            }
+            file.Write(((MemoryStream)testi.BaseStream).ToArray());
+            file.Close();
+        }
+
+        private static byte GetProblemistePieceByte(string pezzo)
+        {
+            return ProblemisteUtility.GetByteByValue(pezzo, 47, b => PieceFunctions.GetShortPieceDesc(ProblemisteUtility.GetTwinPieceByByte(b), ProblemisteUtility.GetTwinPieceColorByByte(b)));
         }
         #endregion
         #endregion

@@ -157,29 +157,29 @@ namespace ScacchiPainter.Core
         internal static ProblemTypeInfo GetProblemTypeFromBytes(byte TipoProblema, byte NumeroMosse)
         {
             ProblemTypeInfo info = new ProblemTypeInfo();
-            if (TipoProblema > 64)
+            if (TipoProblema >= 64)
             {
                 TipoProblema -= 64;
                 info.Moves = 0.5M;
             }
-            if (TipoProblema > 48)
+            if (TipoProblema >= 48)
             {
                 TipoProblema -= 48;
                 info.IsSerie = true;
             }
-            if (TipoProblema > 32)
+            if (TipoProblema >= 32)
             {
                 TipoProblema -= 32;
                 info.IsMaximum = true;
             }
-            if (TipoProblema > 16)
+            if (TipoProblema >= 16)
             {
                 TipoProblema -= 16;
                 info.StipulationObjective = ProblemStipulationsObjective.Stalemate;
             }
             else info.StipulationObjective = ProblemStipulationsObjective.Mate;
 
-            if (TipoProblema > 8)
+            if (TipoProblema >= 8)
             {
                 TipoProblema -= 8;
                 info.StipulationObjective = ProblemStipulationsObjective.Stalemate;
@@ -201,8 +201,29 @@ namespace ScacchiPainter.Core
                 info.StipulationType = ProblemStipulationsType.Reflex;
             }
 
-            info.Moves = NumeroMosse;
+            info.Moves = NumeroMosse + (info.Moves == 0.5M ? 0.5M : 0M);
             return info;
+        }
+
+        // inverso di GetProblemTypeFromBytes
+        internal static byte GetByteFromProblemType(ProblemTypeInfo info)
+        {
+            int tipo = info.StipulationType == ProblemStipulationsType.Help ? 1 : info.StipulationType == ProblemStipulationsType.Self ? 2 : info.StipulationType == ProblemStipulationsType.Reflex ? 3 : 0;
+            if (info.StipulationObjective == ProblemStipulationsObjective.Stalemate) tipo += 16;
+            if (info.IsMaximum) tipo += 32;
+            if (info.IsSerie) tipo += 48;
+            if (Math.Truncate(info.Moves) != info.Moves) tipo += 64;
+            return (byte)tipo;
+        }
+
+        // inverso delle funzioni GetTwin...ByByte: il primo byte fino a 'ultimo' che dà il valore, altrimenti Blank
+        internal static byte GetByteByValue(string valore, byte ultimo, Func<byte, string> decodifica)
+        {
+            for (byte b = Blank; b <= ultimo; b++)
+            {
+                if (decodifica(b) == valore) return b;
+            }
+            return Blank;
         }
     }
 }
