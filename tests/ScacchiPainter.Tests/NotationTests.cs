@@ -5,10 +5,11 @@ namespace ScacchiPainter.Tests
 {
     public class NotationTests
     {
-        [Fact]
-        public void FenLoadsAndGivesBackTheSameNotation()
+        [Theory]
+        [InlineData("4k3/8/8/8/8/8/4P3/4K2R")]
+        [InlineData("*Q3k3/8/8/8/8/8/4P3/4K2N:1")]
+        public void FenLoadsAndGivesBackTheSameNotation(string fen)
         {
-            const string fen = "4k3/8/8/8/8/8/4P3/4K2R";
             var position = new PositionInfo(fen);
             Assert.Equal(fen, position.GetNotation(NotationTypes.AccademiaDelProblema));
         }
