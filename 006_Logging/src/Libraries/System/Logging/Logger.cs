@@ -8,7 +8,11 @@ namespace Ixnelia.Logging
 		Critical = 2,
 		Warning = 3,
 		Notice = 4,
-		Debug = 5	
+		Debug = 5,
+		// nomi usati da OpenReports: le eccezioni e gli errori pesano come Critical, i dettagli come Debug
+		Exception = Critical,
+		Error = Critical,
+		DetailedInfo = Debug
 	}
 	
 	public enum LogType {
