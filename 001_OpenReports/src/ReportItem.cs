@@ -6,14 +6,6 @@ using Ixnelia.Logging;
 
 namespace OpenReports
 {
-    public interface IReportItem
-    {
-        float Height { get; set; }
-        PrintableItemCollection PrintableItems { get; set; }
-        bool NewPageBefore { get; set; }
-        bool Print { get; set; }
-    }
-
     public abstract class ReportItem : IReportItem
     {
         protected XElement _element;

@@ -11,22 +11,6 @@ using Ixnelia.Logging;
 
 namespace OpenReports
 {
-    public enum PrintableItemsTypes
-    {
-        TextArea,
-        Rectangle,
-        Ellipse,
-        Line,
-        Segment,
-        Image
-    }
-    
-    public interface IPrintableItem
-    {
-        PrintableItemsTypes Type { get; }        
-        void PrintMe(PdfContentByte cb);        
-    }
-
     public abstract class PrintableItem : IPrintableItem
     {
         protected XElement _element;

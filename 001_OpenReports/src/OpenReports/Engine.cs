@@ -234,7 +234,7 @@ namespace OpenReports
 					currentHeight += r.ReportFooter.Height;
 				}
 			}
-			if (_document.Cover.Print)
+			if (_document.RearCover.Print)
 			{
 				itextDoc.NewPage();
 				_currentPage++;
