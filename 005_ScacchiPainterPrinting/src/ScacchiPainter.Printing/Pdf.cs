@@ -84,7 +84,7 @@ namespace ScacchiPainter.Printing
                         strgemelli = strgemelli + c + "\n";
                     }
                 nRow[DtColumns.Gemelli] = strgemelli;
-                nRow[DtColumns.Diagramma] = Utility.imageToByteArray(immagine, ImageFormat.Jpeg);
+                nRow[DtColumns.Diagramma] = ScacchiPainter.Core.GDI.Utility.imageToByteArray(immagine, ImageFormat.Jpeg);
                 var condizioni = "";
                 foreach (var c in p.Conditions)
                 {
@@ -95,7 +95,7 @@ namespace ScacchiPainter.Printing
                 var infopezzi = "";
                 var lastAtt = PieceAttributes.None;
                 var lastTipo = "";
-                var qpezzi = from c in p.Pieces where (c.FairyType != "" || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute orderby c.FairyType select c;
+                var qpezzi = from c in p.Pieces where (!string.IsNullOrEmpty(c.FairyType) || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute orderby c.FairyType select c;
                 foreach (var fpc in qpezzi)
                 {
                     if (fpc.FairyAttribute != PieceAttributes.None)
@@ -104,7 +104,7 @@ namespace ScacchiPainter.Printing
                             infopezzi = infopezzi + "\n" + Enum.GetName(typeof (PieceAttributes), fpc.FairyAttribute) +
                                         ": ";
                     } 
-                    if (fpc.FairyType != "")
+                    if (!string.IsNullOrEmpty(fpc.FairyType))
                     {
                         if (lastTipo != fpc.FairyType)
                         {
