@@ -13,7 +13,7 @@ namespace ScacchiPainter.Tests
         public void CompleteBoardDrawsAPlacedPieceAndADecorator()
         {
             // i pezzi (002_ScacchiPainter/piecelooks) sono copiati accanto ai test
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(typeof(BoardTests).Assembly.Location);
             var position = new PositionInfo("8/8/8/8/4k3/8/8/8")
             {
                 CellDecorators = new List<CellDecorator> { new CellDecorator { Type = DecoratorType.BackColor, Column = CellColumns.ColA, Traverse = CellRows.Row1, Value = "#ff0000" } }
