@@ -60,6 +60,7 @@ namespace ScacchiPainter
 		private ToolStripMenuItem fontsToolStripMenuItem;
 		private ToolStripSeparator toolStripMenuItem3;
 		private ToolStripMenuItem printCurrentToolStripMenuItem;
+		private ToolStripMenuItem printAllToolStripMenuItem;
 		private ToolStripMenuItem problemSolverToolStripMenuItem;
 		private ToolStripMenuItem importPositionToolStripMenuItem;
 		private ToolStripMenuItem exportPositionToolStripMenuItem;
