@@ -439,7 +439,7 @@ namespace ScacchiPainter.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("450")]
+        [global::System.Configuration.DefaultSettingValueAttribute("340")]
         public int SplitterStartUpDistance {
             get {
                 return ((int)(this["SplitterStartUpDistance"]));
