@@ -823,13 +823,13 @@ namespace ScacchiPainter
 
 		private void JumpToPosition(int p)
 		{
-			_currentPositionIndex = p - 1;
-			if (_currentPositionIndex < 0) _currentPositionIndex = 0;
 			if (_myDbPositions.Count < p)
 			{
 				MessageBox.Show("The requested position is not in the file!");
 				return;
 			}
+			_currentPositionIndex = p - 1;
+			if (_currentPositionIndex < 0) _currentPositionIndex = 0;
 			LoadPosition();
 		}
 
