@@ -815,6 +815,7 @@ namespace ScacchiPainter
 
         private void exportPositionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ApplyDescriptionsToWorkBoard();
             Export(this._workingPosition);
         }
         #endregion
