@@ -40,7 +40,6 @@ namespace ScacchiPainter
 			PictureBoard.Image.Save(ms, ImageFormat.Bmp);
 
 			var dib = new DIB(ms);
-			iData.SetData(DataFormats.Bitmap, ms);
 			iData.SetData(DataFormats.Dib, dib.MyStream);
 			iData.SetData(DataFormats.Html, "<img src=\"http://www.diagrams.example/generatediagram.aspx?diagcode=" + _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema) + "\" />");
 			Clipboard.SetDataObject(iData, true);
