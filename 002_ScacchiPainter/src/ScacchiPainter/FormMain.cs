@@ -68,6 +68,9 @@ namespace ScacchiPainter
 					_workingPosition.LoadPiecesByFen(diagram.Trim());
 					ReloadBoardSettings();
 					PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
+					txtPieces.Text = _workingPosition.WhitePiecesCount + "+" + _workingPosition.BlackPiecesCount + (_workingPosition.NeutralPieces > 0 ? "+" + _workingPosition.NeutralPieces : "");
+					lblFEN.Text = _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema);
+					HasChanged = true;
 				}
 				else
 				{
