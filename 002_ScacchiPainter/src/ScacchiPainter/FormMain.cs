@@ -201,11 +201,11 @@ namespace ScacchiPainter
 					return DialogResult.OK;
 				case DialogResult.OK:
 					SaveAll(false);
-					_haschanged = false;
+					if (_haschanged) return DialogResult.Cancel;
 					return DialogResult.OK;
 				case DialogResult.Yes:
 					SaveAll(false);
-					_haschanged = false;
+					if (_haschanged) return DialogResult.Cancel;
 					return DialogResult.OK;
 			}
 			return DialogResult.Cancel;
