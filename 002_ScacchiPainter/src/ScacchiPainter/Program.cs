@@ -14,7 +14,7 @@ namespace ScacchiPainter
 		[STAThread]
 		static void Main(string[] args)
 		{
-
+			var cartellaCorrente = Environment.CurrentDirectory;
 			Environment.CurrentDirectory = Application.StartupPath;
 
 			
@@ -49,7 +49,7 @@ namespace ScacchiPainter
 			string filename = "";
 			if (args != null && args.Length != 0 && args[0].Trim().Length > 0)
 			{
-				filename = args[0].Trim();
+				filename = Path.Combine(cartellaCorrente, args[0].Trim());
 			}
 
 			Application.EnableVisualStyles();
