@@ -489,6 +489,7 @@ namespace ScacchiPainter
 				{
 					case ScacchiPainter.frmSaveParams.SaveParmsResults.Append:
 						_myDbPositions.InsertRange(0, myNewDb);
+						_myDbPositions.lastIndex = _currentPositionIndex += myNewDb.Count;
 						break;
 					case ScacchiPainter.frmSaveParams.SaveParmsResults.Insert:
 						_myDbPositions.AddRange(myNewDb);
@@ -497,10 +498,10 @@ namespace ScacchiPainter
 						myNewDb[posr] = _myDbPositions[_currentPositionIndex];
 						myNewDb.lastIndex = _currentPositionIndex = posr;
 						_myDbPositions = myNewDb;
-						txtPosition.Text = (posr + 1).ToString();
-						lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 						break;
 				}
+				txtPosition.Text = (_currentPositionIndex + 1).ToString();
+				lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 			}
 
 			var fileType = Extensions.GetSupportedFileTypeFromFilename(_currentFileName).ExtensionType;
