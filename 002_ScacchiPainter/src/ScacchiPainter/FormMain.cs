@@ -182,10 +182,10 @@ namespace ScacchiPainter
 				AddNewPosition(true);
 				SetTitle();
 				LoadPosition();
+				_haschanged = false;
 			}
 
 			_isinteractive = true;
-			_haschanged = false;
 		}
 
 		private DialogResult RequestSave()
