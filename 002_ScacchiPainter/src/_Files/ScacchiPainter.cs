@@ -793,7 +793,7 @@ namespace ScacchiPainter
                 return;
             }
 
-            Application.Exit();
+            Close();
         }
 
         private void Open(object sender, EventArgs e)
