@@ -235,7 +235,7 @@ namespace ScacchiPainter
 		private void OpenFile(string filename, bool append)
 		{
 			_isinteractive = false;
-			HasChanged = false;
+			HasChanged = append;
 
 			DatabasePositions myOpenedDatabase = new DatabasePositions(filename);
 
