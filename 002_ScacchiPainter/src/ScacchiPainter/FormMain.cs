@@ -829,6 +829,7 @@ namespace ScacchiPainter
 			if (_myDbPositions.Count < p)
 			{
 				MessageBox.Show("The requested position is not in the file!");
+				txtPosition.Text = (_currentPositionIndex + 1).ToString();
 				return;
 			}
 			_currentPositionIndex = p - 1;
