@@ -40,7 +40,6 @@ namespace ScacchiPainter
 			PictureBoard.Image.Save(ms, ImageFormat.Bmp);
 
 			var dib = new DIB(ms);
-			iData.SetData(DataFormats.Bitmap, ms);
 			iData.SetData(DataFormats.Dib, dib.MyStream);
 			iData.SetData(DataFormats.Html, "<img src=\"http://www.diagrams.example/generatediagram.aspx?diagcode=" + _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema) + "\" />");
 			Clipboard.SetDataObject(iData, true);
@@ -69,6 +68,9 @@ namespace ScacchiPainter
 					_workingPosition.LoadPiecesByFen(diagram.Trim());
 					ReloadBoardSettings();
 					PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
+					txtPieces.Text = _workingPosition.WhitePiecesCount + "+" + _workingPosition.BlackPiecesCount + (_workingPosition.NeutralPieces > 0 ? "+" + _workingPosition.NeutralPieces : "");
+					lblFEN.Text = _workingPosition.GetNotation(NotationTypes.AccademiaDelProblema);
+					HasChanged = true;
 				}
 				else
 				{
@@ -180,10 +182,10 @@ namespace ScacchiPainter
 				AddNewPosition(true);
 				SetTitle();
 				LoadPosition();
+				_haschanged = false;
 			}
 
 			_isinteractive = true;
-			_haschanged = false;
 		}
 
 		private DialogResult RequestSave()
@@ -199,11 +201,11 @@ namespace ScacchiPainter
 					return DialogResult.OK;
 				case DialogResult.OK:
 					SaveAll(false);
-					_haschanged = false;
+					if (_haschanged) return DialogResult.Cancel;
 					return DialogResult.OK;
 				case DialogResult.Yes:
 					SaveAll(false);
-					_haschanged = false;
+					if (_haschanged) return DialogResult.Cancel;
 					return DialogResult.OK;
 			}
 			return DialogResult.Cancel;
@@ -233,7 +235,7 @@ namespace ScacchiPainter
 		private void OpenFile(string filename, bool append)
 		{
 			_isinteractive = false;
-			HasChanged = false;
+			HasChanged = append;
 
 			DatabasePositions myOpenedDatabase = new DatabasePositions(filename);
 
@@ -487,6 +489,7 @@ namespace ScacchiPainter
 				{
 					case ScacchiPainter.frmSaveParams.SaveParmsResults.Append:
 						_myDbPositions.InsertRange(0, myNewDb);
+						_myDbPositions.lastIndex = _currentPositionIndex += myNewDb.Count;
 						break;
 					case ScacchiPainter.frmSaveParams.SaveParmsResults.Insert:
 						_myDbPositions.AddRange(myNewDb);
@@ -495,10 +498,10 @@ namespace ScacchiPainter
 						myNewDb[posr] = _myDbPositions[_currentPositionIndex];
 						myNewDb.lastIndex = _currentPositionIndex = posr;
 						_myDbPositions = myNewDb;
-						txtPosition.Text = (posr + 1).ToString();
-						lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 						break;
 				}
+				txtPosition.Text = (_currentPositionIndex + 1).ToString();
+				lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 			}
 
 			var fileType = Extensions.GetSupportedFileTypeFromFilename(_currentFileName).ExtensionType;
@@ -823,13 +826,14 @@ namespace ScacchiPainter
 
 		private void JumpToPosition(int p)
 		{
-			_currentPositionIndex = p - 1;
-			if (_currentPositionIndex < 0) _currentPositionIndex = 0;
 			if (_myDbPositions.Count < p)
 			{
 				MessageBox.Show("The requested position is not in the file!");
+				txtPosition.Text = (_currentPositionIndex + 1).ToString();
 				return;
 			}
+			_currentPositionIndex = p - 1;
+			if (_currentPositionIndex < 0) _currentPositionIndex = 0;
 			LoadPosition();
 		}
 

@@ -793,7 +793,7 @@ namespace ScacchiPainter
                 return;
             }
 
-            Application.Exit();
+            Close();
         }
 
         private void Open(object sender, EventArgs e)
@@ -815,6 +815,7 @@ namespace ScacchiPainter
 
         private void exportPositionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ApplyDescriptionsToWorkBoard();
             Export(this._workingPosition);
         }
         #endregion
