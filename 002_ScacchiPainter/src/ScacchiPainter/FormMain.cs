@@ -714,9 +714,13 @@ namespace ScacchiPainter
 			txtPublish.Text = "";
 			txtSolution.Text = "";
 			txtTag.Text = "";
+			LoadPosComposers();
+			LoadPosConditions();
+			LoadPosTags();
+			LoadPosTwins();
 			ReloadBoardSettings();
 			PictureBoard.Image = _myBoard.GetEmptyBoard();
-			txtPosition.Text = _myDbPositions.Count.ToString();
+			txtPosition.Text = (_currentPositionIndex + 1).ToString();
 			lblPosition.Text = String.Format(GlobalResource.labelPositionFormat, _myDbPositions.Count);
 		}
 		private void btnAddClone_Click(object sender, EventArgs e)

@@ -697,7 +697,8 @@ namespace ScacchiPainter
                         case GuiOperation.Swap:
                             Piece piece0 = pezzo;
                             Piece piece1 = _workingPosition.GetPieceAtPosition(bloccorappresentazione);
-                            _workingPosition.SwapPiece(piece0, piece1);
+                            if (piece1 == null) _workingPosition.MovePiece(piece0, bloccorappresentazione);
+                            else _workingPosition.SwapPiece(piece0, piece1);
                             break;
                     }
                 }

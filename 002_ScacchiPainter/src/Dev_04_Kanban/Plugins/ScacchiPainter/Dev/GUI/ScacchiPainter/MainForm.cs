@@ -69,7 +69,7 @@ namespace ScacchiPainter
         }
         private void clearAllDecoratorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _workingPosition.CellDecorators.Clear();
+            _workingPosition.CellDecorators?.Clear();
             ReloadBoardSettings();
             HasChanged = true;
             PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
