@@ -90,6 +90,17 @@ namespace ScacchiPainter
 			Settings.Default.WindowsStartUpState = Settings.Default.WindowsStartUpState;
 			Settings.Default.WindowsStartUpPosition = Settings.Default.WindowsStartUpPosition;
 			Settings.Default.WindowsTopLeftCorner = Settings.Default.WindowsTopLeftCorner;
+			Settings.Default.CellDecoratorsBorderColor = Settings.Default.CellDecoratorsBorderColor;
+			Settings.Default.CellDecoratorsBorderSize = Settings.Default.CellDecoratorsBorderSize;
+			Settings.Default.CellDecoratorsFillColor = Settings.Default.CellDecoratorsFillColor;
+			Settings.Default.PreSolveEditNotation = Settings.Default.PreSolveEditNotation;
+			Settings.Default.SaveLastDataOnExit = Settings.Default.SaveLastDataOnExit;
+			Settings.Default.ShowComposingToolbar = Settings.Default.ShowComposingToolbar;
+			Settings.Default.ShowDecoratorsToobar = Settings.Default.ShowDecoratorsToobar;
+			Settings.Default.ShowEngineDebugArea = Settings.Default.ShowEngineDebugArea;
+			Settings.Default.ShowFairyesInfoInBoard = Settings.Default.ShowFairyesInfoInBoard;
+			Settings.Default.ShowMainToolbar = Settings.Default.ShowMainToolbar;
+			Settings.Default.ToolbarIconSize = Settings.Default.ToolbarIconSize;
 			Settings.Default.Save();
 		} 
 	}

@@ -79,7 +79,7 @@ namespace ScacchiPainter.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Small")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Medium")]
         public string ToolbarIconSize {
             get {
                 return ((string)(this["ToolbarIconSize"]));
