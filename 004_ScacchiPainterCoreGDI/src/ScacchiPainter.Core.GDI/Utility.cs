@@ -252,7 +252,7 @@ namespace ScacchiPainter.Core.GDI
                 }
                 else
                 {
-                    return Color.Transparent;
+                    return ColorTranslator.FromHtml(HtmlFormat);
                 }
             }
             catch
