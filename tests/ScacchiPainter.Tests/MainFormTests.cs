@@ -198,5 +198,42 @@ namespace ScacchiPainter.Tests
                 Assert.Equal("3", Item(form, "txtPosition").Text);
             }
         }
+
+        [Fact]
+        public void BoardAndDatabaseJobsKeepTheFormConsistent()
+        {
+            var file = NewFile(Fen1, Fen2, Fen3);
+            using (var form = Open(file))
+            {
+                // una posizione fuori dal file: il messaggio, poi la posizione corrente resta e si salva
+                WhenOpens("MessageBoxForm", d => d.Close());
+                var txtPosition = ((ToolStripTextBox)Item(form, "txtPosition")).TextBox;
+                txtPosition.Text = "9";
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(txtPosition, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal("1", txtPosition.Text);
+
+                // incolla una FEN: pezzi, FEN e modifica
+                Clipboard.SetText("8/8/8/3k4/8/3K4/3Q4/8");
+                Item(form, "pasteDiagramToolStripMenuItem").PerformClick();
+                Assert.Equal("2+1", Get<TextBox>(form, "txtPieces").Text);
+                Assert.Equal("8/8/8/3k4/8/3K4/3Q4/8", Item(form, "lblFEN").Text);
+                Assert.EndsWith("*", form.Text);
+                Item(form, "saveToolStripMenuItem").PerformClick();
+
+                // svuota: le liste seguono la posizione nuova, che non ha decoratori
+                Get<TabControl>(form, "tabInfo").SelectedTab = Get<TabPage>(form, "tabPage2");
+                Get<ComboBox>(form, "cmbConditions").Text = "Circe";
+                Get<Button>(form, "btnAddCondition").PerformClick();
+                Item(form, "btnEraseBoard").PerformClick();
+                Assert.Empty(Get<ListBox>(form, "lstConditions").Items);
+                Assert.Equal("1", txtPosition.Text);
+                Item(form, "clearAllDecoratorToolStripMenuItem").PerformClick();
+                Get<ComboBox>(form, "cmbConditions").Text = "Madrasi";
+                Get<Button>(form, "btnAddCondition").PerformClick();
+                Assert.Equal(new[] { "Madrasi" }, Get<ListBox>(form, "lstConditions").Items.Cast<string>());
+            }
+
+            Assert.Equal(new[] { "8/8/8/3k4/8/3K4/3Q4/8", Fen2, Fen3 }, new DatabasePositions(file).Select(p => p.GetNotation(NotationTypes.AccademiaDelProblema)));
+        }
     }
 }
