@@ -1089,6 +1089,8 @@ namespace ScacchiPainter.Core
             foreach (Piece p in _pieces)
             {
                 var oldrot = p.Rotation;
+                // un pezzo ruotato è un pezzo fairy: per Popeye serve il suo tipo
+                if (oldrot != PieceRotation.NoRotation && string.IsNullOrEmpty(p.FairyType)) retval = false;
             }
             return retval;
         }
