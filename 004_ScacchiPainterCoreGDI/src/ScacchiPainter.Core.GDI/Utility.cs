@@ -232,6 +232,10 @@ namespace ScacchiPainter.Core.GDI
             {
                 HtmlFormat = HtmlFormat.Trim('#');
 
+                if (!HtmlFormat.All(Uri.IsHexDigit))
+                {
+                    return ColorTranslator.FromHtml(HtmlFormat);
+                }
                 if (HtmlFormat.Length == 3)
                 {
                     var ch = HtmlFormat.ToCharArray();
