@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -180,6 +181,44 @@ namespace ScacchiPainter.Tests
                 settings.Reload();
             }
             Assert.Contains("Twin Cont Move a1 a2\r\n", notation);
+        }
+
+        [Fact]
+        public void SolutionRowsShowTheNotationLettersInTheChosenStyle()
+        {
+            // il solutore è uno script del test che stampa una riga di soluzione (la avvia il wine sostituto)
+            PopeyeTests.PutStandInsOnPath();
+            var solver = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            File.WriteAllText(solver, "#!/bin/sh\necho '  1.Qd1-d8 #'\n");
+            Process.Start("chmod", "+x " + solver).WaitForExit();
+            var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ScacchiPainter.Properties.Settings").GetProperty("Default").GetValue(null);
+            try
+            {
+                settings["PopeyePath"] = solver;
+                settings["PreSolveEditNotation"] = false;
+                settings["PopeyeVerboseMode"] = false;
+                settings["PiecesNotation"] = "RDTACPrdtacp";
+                using (var form = Open(NewFile(Fen1)))
+                {
+                    Func<bool, string> solve = shortNotation =>
+                    {
+                        settings["ShortNotation"] = shortNotation;
+                        var button = Item(form, "toolStripButtonSolve");
+                        button.PerformClick();
+                        for (var until = DateTime.Now.AddSeconds(30); !button.Enabled && DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                        return Get<RichTextBox>(form, "txtSolution").Text.TrimEnd();
+                    };
+
+                    Assert.Equal("  1.Dd1-d8 #", solve(false));
+                    // aiutomatto: le mosse numerate sono del nero, con le sue lettere
+                    Get<ComboBox>(form, "cmbType").SelectedIndex = new ProblemTypeInfo().GetIndex(ProblemStipulationsType.Help);
+                    Assert.Equal("  1.dd8 #", solve(true));
+                }
+            }
+            finally
+            {
+                settings.Reload();
+            }
         }
 
         [Fact]

@@ -9,14 +9,22 @@ namespace ScacchiPainter.Tests
 {
     public class PopeyeTests
     {
-        [Fact]
-        public async Task SolveReportsWhatTheSolverPrintsThenFinishes()
+        /// <summary>
+        /// PopeyeInterface starts "wine <path> tmp" on Unix: puts stubs/popeye, with the stand-in wine, on PATH and returns it
+        /// </summary>
+        internal static string PutStandInsOnPath()
         {
             var dir = new FileInfo(new Uri(typeof(PopeyeTests).Assembly.CodeBase).LocalPath).Directory; // Location may be a shadow copy
             while (!File.Exists(Path.Combine(dir.FullName, "ScacchiPainter.sln"))) dir = dir.Parent;
             var stubs = Path.Combine(dir.FullName, "stubs", "popeye");
-            // PopeyeInterface starts "wine <path> tmp" on Unix: the stand-in wine must be on PATH
             Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            return stubs;
+        }
+
+        [Fact]
+        public async Task SolveReportsWhatTheSolverPrintsThenFinishes()
+        {
+            var stubs = PutStandInsOnPath();
             var position = new PositionInfo("4k3/8/8/8/8/8/8/4K2R");
             position.ProblemInfo.Moves = 3;
             var popeye = new PopeyeInterface(Path.Combine(stubs, "popeye"), position.GetNotation(NotationTypes.Popeye));

@@ -256,7 +256,8 @@ namespace ScacchiPainter
                 {
                     case PopeyeInterface.DataReceivedTypes.SolutionRow:
                         {
-                            txtSolution.AppendText(str + "\r\n");
+                            txtSolution.AppendText(Notazione.TranslateFromPopeye(str, shortN ? SolutionStyle.Compact : SolutionStyle.Verbose,
+                                _workingPosition.ProblemInfo.StipulationType == ProblemStipulationsType.Help ? PieceColors.Black : PieceColors.White) + "\r\n");
                             txtSolution.Select(cPos, txtSolution.TextLength);
                             txtSolution.SelectionFont = txtSolution.Font;
                             txtSolution.SelectionStart = txtSolution.TextLength;
