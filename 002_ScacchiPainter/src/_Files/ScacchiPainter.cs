@@ -655,12 +655,12 @@ namespace ScacchiPainter
                     //VERIFICO PER LA MODIFICA DEL DRAGGING
                     if (e.KeyState == 0)
                     {
-                        switch (_keyModifiers)
+                        switch (ModifierKeys)
                         {
-                            case 1:
+                            case Keys.Control:
                                 operation = GuiOperation.Copy;
                                 break;
-                            case 1 + 4:
+                            case Keys.Control | Keys.Shift:
                                 operation = GuiOperation.Swap;
                                 break;
                         }
