@@ -57,6 +57,11 @@ namespace ScacchiPainter.Tests
             return form;
         }
 
+        /// <summary>
+        /// le impostazioni del programma (internal): i test le cambiano solo in memoria e le ricaricano alla fine
+        /// </summary>
+        private static ApplicationSettingsBase Settings => (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ScacchiPainter.Properties.Settings").GetProperty("Default").GetValue(null);
+
         private static T Get<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -146,8 +151,7 @@ namespace ScacchiPainter.Tests
         public void TwinDialogAddsATwinToTheListAndToPopeye()
         {
             string notation = null;
-            // le impostazioni del programma (internal) si cambiano solo in memoria e si ricaricano alla fine
-            var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ScacchiPainter.Properties.Settings").GetProperty("Default").GetValue(null);
+            var settings = Settings;
             try
             {
                 using (var form = Open(NewFile(Fen1)))
@@ -191,7 +195,7 @@ namespace ScacchiPainter.Tests
             var solver = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             File.WriteAllText(solver, "#!/bin/sh\necho '  1.Qd1-d8 #'\n");
             Process.Start("chmod", "+x " + solver).WaitForExit();
-            var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ScacchiPainter.Properties.Settings").GetProperty("Default").GetValue(null);
+            var settings = Settings;
             try
             {
                 settings["PopeyePath"] = solver;
