@@ -30,7 +30,6 @@ namespace ScacchiPainter
 		private bool _isinteractive;
 		private bool _haschanged;
 		private Core.GDI.Board _myBoard;
-		private int _keyModifiers;
 		private CellLocation _dragmovestartingcell;
 		private PopeyeInterface _myPopeye;
 

@@ -44,9 +44,6 @@ namespace ScacchiPainter
         {
             MouseLeave += MainForm_MouseLeave;
             FormClosed += MainForm_FormClosed;
-            KeyDown += MainForm_KeyDown;
-            KeyUp += MainForm_KeyUp;
-            Activated += MainForm_Activated;
         }
 
         private void InitMenuEvents()
@@ -77,43 +74,6 @@ namespace ScacchiPainter
         #endregion
 
         #region "Eventi generali"
-        private void MainForm_Activated(object sender, EventArgs e)
-        {
-            _keyModifiers = 0;
-        }
-
-        private void MainForm_KeyUp(object sender, KeyEventArgs e)
-        {
-            switch (e.KeyCode)
-            {
-                case Keys.ControlKey:
-                    _keyModifiers -= 1;
-                    break;
-                case Keys.Menu:
-                    _keyModifiers -= 2;
-                    break;
-                case Keys.ShiftKey:
-                    _keyModifiers -= 4;
-                    break;
-            }
-        }
-
-        private void MainForm_KeyDown(object sender, KeyEventArgs e)
-        {
-            switch (e.KeyCode)
-            {
-                case Keys.ControlKey:
-                    _keyModifiers += 1;
-                    break;
-                case Keys.Menu:
-                    _keyModifiers += 2;
-                    break;
-                case Keys.ShiftKey:
-                    _keyModifiers += 4;
-                    break;
-            }
-        }
-
         private void Control_GotFocus(object sender, EventArgs e)
         {
             _currentActiveControl = (object) sender;
