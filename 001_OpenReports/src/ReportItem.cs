@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using iTextSharp.text.pdf;
@@ -28,7 +29,7 @@ namespace OpenReports
         }
         public ReportItem(XElement element)
         {
-            _height = Convert.ToSingle(element.Attribute("Height").Value);
+            _height = Convert.ToSingle(element.Attribute("Height").Value, CultureInfo.InvariantCulture);
             _newPageBefore = Convert.ToBoolean(element.Attribute("NewPageBefore").Value);
             _print = Convert.ToBoolean(element.Attribute("Print").Value);
             _printableItems = Utility.GetPrintableItems(element);

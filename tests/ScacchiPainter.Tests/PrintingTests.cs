@@ -135,6 +135,28 @@ namespace ScacchiPainter.Tests
             Assert.True(giustificato.Last().Max(p => p.X1) < 160 * mm - 10);
         }
 
+        [Fact]
+        public void FractionalMillimetresReadAlikeUnderACommaDecimalCulture()
+        {
+            var t = new DataTable("t");
+            t.Columns.Add("testo", typeof(string));
+            t.Rows.Add("alfa");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string pdf;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+                pdf = Stampa("<TextArea id='a' Binding='testo' X='10.5' Y='0' Width='60.5' Height='10' />", t);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+
+            var m = Regex.Match(Esegui("pdftotext", "-bbox " + pdf + " -"), "xMin=\"([0-9.]+)\"");
+            Assert.InRange(Num(m, 1), 10.5 * 842 / 297 - 0.5, 10.5 * 842 / 297 + 0.5);
+        }
+
         private static double Num(Match m, int gruppo)
         {
             return double.Parse(m.Groups[gruppo].Value, CultureInfo.InvariantCulture);

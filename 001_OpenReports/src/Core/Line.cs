@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Xml.Linq;
 using iTextSharp.text;
@@ -25,7 +26,7 @@ namespace OpenReports
         {
             try
             {
-                _x1 = Convert.ToSingle(line.Attribute("X1").Value);
+                _x1 = Convert.ToSingle(line.Attribute("X1").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -34,7 +35,7 @@ namespace OpenReports
 
             try
             {
-                _y1 = Convert.ToSingle(line.Attribute("Y1").Value);
+                _y1 = Convert.ToSingle(line.Attribute("Y1").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -52,7 +53,7 @@ namespace OpenReports
 
             try
             {
-                _penSize = Convert.ToSingle(line.Attribute("PenSize").Value);
+                _penSize = Convert.ToSingle(line.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

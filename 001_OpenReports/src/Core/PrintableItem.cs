@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
@@ -57,7 +58,7 @@ namespace OpenReports
         {
             try
             {
-                _x = Convert.ToSingle(element.Attribute("X").Value);
+                _x = Convert.ToSingle(element.Attribute("X").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -66,7 +67,7 @@ namespace OpenReports
 
             try
             {
-                _y = Convert.ToSingle(element.Attribute("Y").Value);
+                _y = Convert.ToSingle(element.Attribute("Y").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

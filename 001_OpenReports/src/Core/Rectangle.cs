@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Xml.Linq;
 using iTextSharp.text;
@@ -34,7 +35,7 @@ namespace OpenReports
 
             try
             {
-                _width = Convert.ToSingle(rectangle.Attribute("Width").Value);
+                _width = Convert.ToSingle(rectangle.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -43,7 +44,7 @@ namespace OpenReports
 
             try
             {
-                _height = Convert.ToSingle(rectangle.Attribute("Height").Value);
+                _height = Convert.ToSingle(rectangle.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -70,7 +71,7 @@ namespace OpenReports
 
             try
             {
-                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value);
+                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Xml.Linq;
 using iTextSharp.text;
@@ -29,7 +30,7 @@ namespace OpenReports
         {
             try
             {
-                _lenght = Convert.ToSingle(segment.Attribute("Lenght").Value);
+                _lenght = Convert.ToSingle(segment.Attribute("Lenght").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -38,7 +39,7 @@ namespace OpenReports
 
             try
             {
-                _angle = Convert.ToSingle(segment.Attribute("Angle").Value);
+                _angle = Convert.ToSingle(segment.Attribute("Angle").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -56,7 +57,7 @@ namespace OpenReports
 
             try
             {
-                _penSize = Convert.ToSingle(segment.Attribute("PenSize").Value);
+                _penSize = Convert.ToSingle(segment.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {

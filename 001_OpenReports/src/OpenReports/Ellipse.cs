@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Drawing;
 using iTextSharp.text.pdf;
@@ -26,7 +27,7 @@ namespace OpenReports
         {
             try
             {
-                _width = Convert.ToSingle(rectangle.Attribute("Width").Value);
+                _width = Convert.ToSingle(rectangle.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -34,7 +35,7 @@ namespace OpenReports
             }
             try
             {
-                _height = Convert.ToSingle(rectangle.Attribute("Height").Value);
+                _height = Convert.ToSingle(rectangle.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -60,7 +61,7 @@ namespace OpenReports
             }
             try
             {
-                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value);
+                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Drawing;
 using iTextSharp.text.pdf;
@@ -28,11 +29,11 @@ namespace OpenReports
         {
             if (element.Attribute("Width") != null)
             {
-                _width = Convert.ToSingle(element.Attribute("Width").Value);
+                _width = Convert.ToSingle(element.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             if (element.Attribute("Height") != null)
             {
-                _height = Convert.ToSingle(element.Attribute("Height").Value);
+                _height = Convert.ToSingle(element.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             if (element.Attribute("HorizontalAlign") != null)
             {
@@ -52,7 +53,7 @@ namespace OpenReports
             }
             if (element.Attribute("Rotation") != null)
             {
-                _rotation = Convert.ToSingle(element.Attribute("Rotation").Value);
+                _rotation = Convert.ToSingle(element.Attribute("Rotation").Value, CultureInfo.InvariantCulture);
             }
             if (element.Attribute("Src") != null)
             {

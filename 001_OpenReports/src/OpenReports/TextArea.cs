@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -32,7 +33,7 @@ namespace OpenReports
 
             try
             {
-                _width = Convert.ToSingle(textarea.Attribute("Width").Value);
+                _width = Convert.ToSingle(textarea.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -40,7 +41,7 @@ namespace OpenReports
             }
             try
             {
-                _size = Convert.ToSingle(textarea.Attribute("Size").Value);
+                _size = Convert.ToSingle(textarea.Attribute("Size").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -49,7 +50,7 @@ namespace OpenReports
 
             try
             {
-                _height = Convert.ToSingle(textarea.Attribute("Height").Value);
+                _height = Convert.ToSingle(textarea.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -96,16 +97,16 @@ namespace OpenReports
         {
             _documentName = settings.Element("DocumentName").Value;
             _documentAuthor = settings.Element("Author").Value;
-            _height = Convert.ToSingle(settings.Element("Height").Value);
-            _width = Convert.ToSingle(settings.Element("Width").Value);
+            _height = Convert.ToSingle(settings.Element("Height").Value, CultureInfo.InvariantCulture);
+            _width = Convert.ToSingle(settings.Element("Width").Value, CultureInfo.InvariantCulture);
             Orientation = (OrientationTypes)Enum.Parse(typeof(OrientationTypes), settings.Element("Orientation").Value);
             if (settings.Element("Binding") != null) _binding = settings.Element("Binding").Value;
             if (settings.Element("DefaultFont") != null) _defaultFont = settings.Element("DefaultFont").Value;
             XElement m = settings.Element("Margins");
-            if (m.Attribute("Top") != null) _margins.Top = Convert.ToSingle(m.Attribute("Top").Value);
-            if (m.Attribute("Bottom") != null) _margins.Bottom = Convert.ToSingle(m.Attribute("Bottom").Value);
-            if (m.Attribute("Left") != null) _margins.Left = Convert.ToSingle(m.Attribute("Left").Value);
-            if (m.Attribute("Right") != null) _margins.Right = Convert.ToSingle(m.Attribute("Right").Value);
+            if (m.Attribute("Top") != null) _margins.Top = Convert.ToSingle(m.Attribute("Top").Value, CultureInfo.InvariantCulture);
+            if (m.Attribute("Bottom") != null) _margins.Bottom = Convert.ToSingle(m.Attribute("Bottom").Value, CultureInfo.InvariantCulture);
+            if (m.Attribute("Left") != null) _margins.Left = Convert.ToSingle(m.Attribute("Left").Value, CultureInfo.InvariantCulture);
+            if (m.Attribute("Right") != null) _margins.Right = Convert.ToSingle(m.Attribute("Right").Value, CultureInfo.InvariantCulture);
             XElement pars = settings.Element("Parameters");
             if (pars != null && pars.HasElements)
             {
