@@ -102,10 +102,15 @@ namespace ScacchiPainter.Tests
             var t = new DataTable("t");
             t.Columns.Add("foto", typeof(byte[]));
             t.Rows.Add(new object[] { ScacchiPainter.Core.GDI.Utility.imageToByteArray(new Bitmap(30, 20), ImageFormat.Png) });
+            t.Rows.Add(DBNull.Value); // una cella vuota non ferma la stampa
+            string immagini = "<Image id='i' Binding='foto' X='10' Y='10' Width='60' Height='40' />" +
+                              "<Image id='s' Binding='foto' X='10' Y='60' Width='90' Height='20' KeepAspectRatio='false' />";
 
-            string elenco = Esegui("pdfimages", "-list " + Stampa("<Image id='i' Binding='foto' X='10' Y='10' Width='60' Height='40' />", t));
+            string elenco = Esegui("pdfimages", "-list " + Stampa(immagini, t));
 
             Assert.Matches(@"\n\s*1\s+0\s+image\s+30\s+20\s", elenco);
+            // stirata senza proporzioni riempie il riquadro di 90 x 20 mm: 30 px su 90 mm, 20 px su 20 mm (x-ppi 8, y-ppi 25)
+            Assert.Matches(@"\n\s*1\s+\d+\s+image\s+30\s+20\s.*\s8\s+25\s", elenco);
         }
 
         [Fact]

@@ -122,7 +122,7 @@ namespace OpenReports
 			iTextSharp.text.Document itextDoc = new iTextSharp.text.Document(paginaSize);
 			PdfWriter writer = PdfWriter.GetInstance(itextDoc, stream);
 			itextDoc.Open();
-			itextDoc.AddAuthor(System.Reflection.Assembly.GetEntryAssembly().FullName);
+			itextDoc.AddAuthor(System.Reflection.Assembly.GetEntryAssembly()?.FullName ?? "");
 			
 			string fullname = Assembly.GetExecutingAssembly().FullName;
 			string version = Utility.Serialize(fullname.Split(new char[] {','}).Skip(1).Take(1).ToList(), ' ');
@@ -373,8 +373,8 @@ namespace OpenReports
 						if (((Image)item).Binding != "")
 						{
 							object obj = _getBindedData(((Image)item).Binding);
-							System.Drawing.Image i = (System.Drawing.Image)obj;
-							((Image)item).RawImage = i;
+							if (obj is System.Drawing.Image i)
+								((Image)item).RawImage = i;
 						}
 						break;
 

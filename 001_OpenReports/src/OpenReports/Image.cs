@@ -236,8 +236,8 @@ namespace OpenReports
             }
             else if (_stretch && !_keepAspectRatio)
             {
-                reducedHeight = _width;
-                reducedWidth = _height;
+                reducedHeight = _height;
+                reducedWidth = _width;
             }
             newHeight = (float)(sintheta * reducedWidth + costheta * reducedHeight);
             newWidth = (float)(costheta * reducedWidth + sintheta * reducedHeight);
