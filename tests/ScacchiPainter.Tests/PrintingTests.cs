@@ -70,7 +70,11 @@ namespace ScacchiPainter.Tests
         /// </summary>
         private static string Stampa(string dettagli, DataTable t)
         {
-            var engine = new Engine(Modello(dettagli, "0.1.1.0"));
+            return Stampa(new Engine(Modello(dettagli, "0.1.1.0")), t);
+        }
+
+        private static string Stampa(Engine engine, DataTable t)
+        {
             var ds = new DataSet();
             ds.Tables.Add(t);
             engine.SetDataSource(ds);
@@ -138,6 +142,38 @@ namespace ScacchiPainter.Tests
             Assert.All(giustificato, r => Assert.InRange(r.Min(p => p.X0), 100 * mm - 0.5, 100 * mm + 1.5));
             Assert.All(giustificato.Take(giustificato.Count - 1), r => Assert.InRange(r.Max(p => p.X1), 160 * mm - 1.5, 160 * mm + 0.5));
             Assert.True(giustificato.Last().Max(p => p.X1) < 160 * mm - 10);
+        }
+
+        [Fact]
+        public void PageBandsNumberEachPageOfTheTotalAndParametersBindInsideRows()
+        {
+            var t = new DataTable("t");
+            t.Columns.Add("testo", typeof(string));
+            t.Rows.Add("riga 1");
+            t.Rows.Add("riga 2");
+            t.Rows.Add("riga 3");
+            var modello = Modello("<TextArea id='r' Binding='testo' X='0' Y='0' Width='50' Height='10' />" +
+                                  "<TextArea id='t' Binding='{titolo}' X='100' Y='0' Width='50' Height='10' />", "0.1.1.0");
+            var report = modello.Root.Element("DocumentReport");
+            report.Element("PageHeader").SetAttributeValue("Height", "100"); // non stampata: non occupa spazio
+            report.Element("ReportFooter").ReplaceWith(XElement.Parse("<ReportFooter Height='10' NewPageBefore='false' Print='true'><TextArea id='f' X='0' Y='0' Width='50' Height='10'>fine</TextArea></ReportFooter>"));
+            report.Element("PageFooter").ReplaceWith(XElement.Parse("<PageFooter Height='10' NewPageBefore='false' Print='true'>" +
+                "<TextArea id='p' Binding='{page}' Format='pagina {0}' X='0' Y='0' Width='50' Height='10' /><TextArea id='n' Binding='{pages}' Format='di {0}' X='100' Y='0' Width='50' Height='10' /></PageFooter>"));
+            modello.Root.Element("DocumentSettings").Add(XElement.Parse("<Parameters><Parameter Name='titolo' Type='String' /></Parameters>"));
+            var engine = new Engine(modello);
+            engine.Parameters.Add(new DocumentSettings.Parameter("titolo", FieldType.String) { Value = "Rassegna" });
+
+            string pdf = Stampa(engine, t);
+
+            Assert.Matches(@"Pages:\s+3\n", Esegui("pdfinfo", pdf));
+            for (int n = 1; n <= 3; n++)
+            {
+                string cima = Esegui("pdftotext", "-f " + n + " -l " + n + " -x 0 -y 0 -W 600 -H 60 " + pdf + " -");
+                Assert.Contains("riga " + n, cima);
+                Assert.Contains("Rassegna", cima);
+                Assert.Matches("pagina " + n + @"\s+di 3", Esegui("pdftotext", "-f " + n + " -l " + n + " -y 780 -W 600 -H 62 " + pdf + " -"));
+            }
+            Assert.Contains("fine", Esegui("pdftotext", "-f 3 -l 3 " + pdf + " -"));
         }
 
         [Fact]

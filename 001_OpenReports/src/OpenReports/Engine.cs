@@ -114,6 +114,13 @@ namespace OpenReports
 				_registerFonts(path);
 			}
 			
+			if (stream != Stream.Null)
+			{
+				//il totale delle pagine si sa solo a stampa finita: lo conto prima con una stampa che non scrive nulla
+				RenderPDF(Stream.Null);
+				_totalPages = _currentPage;
+			}
+			
 			float currentHeight = 0;
 			
 			float paginaHeightInPoints = Utility.MillimetersToPoint(_document.Settings.Height);
@@ -195,19 +202,32 @@ namespace OpenReports
 						if (d.Print)
 						{
 							
-							if (currentHeight + d.Height + paginaFixedBottom > _document.Settings.Height || pageHeaderPrinted)
+							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || pageHeaderPrinted)
 							{
-								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore))
+								//i dettagli iniziano una pagina nuova, se non li precede l'intestazione del report sulla sua
+								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
 								{
 									itextDoc.NewPage();
+									_currentPage++;
 									currentHeight = 0;
 								}
 								pageHeaderPrinted = false;
-								PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
-								myPageHeader.DefaultFont = _document.Settings.DefaultFont;
-								_bind(myPageHeader.PrintableItems);
-								myPageHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
-								currentHeight += myPageHeader.Height;
+								if (r.PageHeader.Print)
+								{
+									PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
+									myPageHeader.DefaultFont = _document.Settings.DefaultFont;
+									_bind(myPageHeader.PrintableItems);
+									myPageHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
+									currentHeight += myPageHeader.Height;
+								}
+								//il piede di pagina va in fondo alla pagina, nello spazio riservato da paginaFixedBottom
+								if (r.PageFooter.Print && !r.PageFooter.NewPageBefore)
+								{
+									PageHF myPageFooter = new PageHF(r.PageFooter.GetXmlElement());
+									myPageFooter.DefaultFont = _document.Settings.DefaultFont;
+									_bind(myPageFooter.PrintableItems);
+									myPageFooter.PrintMe(writer.DirectContent, _document.Settings.Height - paginaFixedBottom - _document.Settings.PageMargins.Top, _document.Settings.PageMargins);
+								}
 							}
 							
 							ReportDetail mydetail = new ReportDetail(d.GetXmlElement());
@@ -226,7 +246,6 @@ namespace OpenReports
 						_currentPage++;
 						currentHeight = 0;
 					}
-					_currentPage++;
 					ReportHF myReportFooter = new ReportHF(r.ReportFooter.GetXmlElement());
 					myReportFooter.DefaultFont = _document.Settings.DefaultFont;
 					_bind(myReportFooter.PrintableItems);
@@ -335,7 +354,7 @@ namespace OpenReports
 				}
 			}
 			
-			if (_currentRow != null)
+			if (_currentRow != null && !(binding.StartsWith("{") && binding.EndsWith("}")))
 			{
 				if (_currentRow[binding].GetType().Name.ToLower() == "byte[]")
 				{
