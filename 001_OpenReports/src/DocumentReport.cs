@@ -31,6 +31,11 @@ namespace OpenReports
         public DocumentReport(ReportTypes tipo)
         {
             _type = tipo;
+            _reportHeader = new ReportHF(ReportHF.ReportHFTypes.Header);
+            _pageHeader = new PageHF(PageHF.PageHFTypes.Header);
+            _reportFooter = new ReportHF(ReportHF.ReportHFTypes.Footer);
+            _pageFooter = new PageHF(PageHF.PageHFTypes.Footer);
+            _details = new ReportDetailCollection();
             _syncronize();
         }
         public DocumentReport(XElement report)
@@ -77,6 +82,7 @@ namespace OpenReports
             _element.SetAttributeValue("binding", _binding);
             _element.SetAttributeValue("OrderBy", _orderby);
             _element.SetAttributeValue("type", Enum.GetName(typeof(ReportTypes),_type));
+            _element.SetAttributeValue("src", _src);
 
             _element.Add(_reportHeader.GetXmlElement());
             _element.Add(_pageHeader.GetXmlElement());

@@ -86,6 +86,14 @@ namespace OpenReports
                     //e poi li stampo sulla cb dei miei amici
                     item.PrintMe(cb);
                     Logger.Instance.Log(item.GetXmlString(), (LogLevel)5);
+                    //e rimetto le posizioni com'erano, per la prossima stampa della sezione
+                    item.Y -= OffsetY + margini.Top;
+                    item.X -= margini.Left;
+                    if (item.Type == PrintableItemsTypes.Line)
+                    {
+                        (item as Line).Y1 -= OffsetY + margini.Top;
+                        (item as Line).X1 -= margini.Left;
+                    }
                 }
             }
         }

@@ -81,6 +81,7 @@ namespace OpenReports
         }
         public string GetXmlString()
         {
+            _syncronize();
             return Utility.GetXmlString(_documento);
         }
     }
