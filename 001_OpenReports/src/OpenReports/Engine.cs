@@ -277,6 +277,8 @@ namespace OpenReports
 			XmlReader reader = XmlReader.Create(stream);
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.Schemas.Add(null, reader);
+			reader.Close();
+			stream.Close();
 			settings.ValidationType = ValidationType.Schema;
 			
 			XmlReader validator = XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
@@ -290,6 +292,10 @@ namespace OpenReports
 			catch (Exception)
 			{
 				throw;
+			}
+			finally
+			{
+				validator.Close();
 			}
 			if (XDoc.Element("OpenReports").Attribute("Version").Value == "0.1.1.0")
 			{
@@ -465,9 +471,10 @@ namespace OpenReports
 
 		public void RenderPDF(string FileName)
 		{
-			Stream myFile = File.Open(FileName, FileMode.Create, FileAccess.Write);
-			RenderPDF(myFile);
-			myFile.Close();
+			using (Stream myFile = File.Open(FileName, FileMode.Create, FileAccess.Write))
+			{
+				RenderPDF(myFile);
+			}
 		}
 		
 	}

@@ -303,22 +303,24 @@ namespace OpenReports
             }
 
             drawFont.SetStyle(iTextSharp.text.Font.UNDEFINED);
+            int style = 0;
             if (_fontStyle.Contains("Bold"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.BOLD);
+                style |= iTextSharp.text.Font.BOLD;
             }
             if (_fontStyle.Contains("Italic"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.ITALIC);
+                style |= iTextSharp.text.Font.ITALIC;
             }
             if (_fontStyle.Contains("Underline"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.UNDERLINE);
+                style |= iTextSharp.text.Font.UNDERLINE;
             }
             if (_fontStyle.Contains("Strikeout"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.STRIKETHRU);
+                style |= iTextSharp.text.Font.STRIKETHRU;
             }
+            drawFont.SetStyle(style);
             drawFont.Color = new BaseColor(_color.R, _color.G, _color.B, _color.A);
             cb.FromTopDrawText(_text, drawFont, Utility.MillimetersToPoint(X), Utility.MillimetersToPoint(Y), Utility.MillimetersToPoint(Width), Utility.MillimetersToPoint(Height), lhalign);
         }

@@ -16,7 +16,7 @@ namespace OpenReports
         {
             color = color.Trim();
             int a, r, g, b;
-            if (color.Length >= 0)
+            if (color.Length > 0)
             {
                 if (color.Substring(0, 1) != "#")
                 {
