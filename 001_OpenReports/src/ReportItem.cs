@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using iTextSharp.text.pdf;
@@ -28,7 +29,7 @@ namespace OpenReports
         }
         public ReportItem(XElement element)
         {
-            _height = Convert.ToSingle(element.Attribute("Height").Value);
+            _height = Convert.ToSingle(element.Attribute("Height").Value, CultureInfo.InvariantCulture);
             _newPageBefore = Convert.ToBoolean(element.Attribute("NewPageBefore").Value);
             _print = Convert.ToBoolean(element.Attribute("Print").Value);
             _printableItems = Utility.GetPrintableItems(element);
@@ -85,6 +86,14 @@ namespace OpenReports
                     //e poi li stampo sulla cb dei miei amici
                     item.PrintMe(cb);
                     Logger.Instance.Log(item.GetXmlString(), (LogLevel)5);
+                    //e rimetto le posizioni com'erano, per la prossima stampa della sezione
+                    item.Y -= OffsetY + margini.Top;
+                    item.X -= margini.Left;
+                    if (item.Type == PrintableItemsTypes.Line)
+                    {
+                        (item as Line).Y1 -= OffsetY + margini.Top;
+                        (item as Line).X1 -= margini.Left;
+                    }
                 }
             }
         }

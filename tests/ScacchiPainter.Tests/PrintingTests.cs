@@ -70,7 +70,11 @@ namespace ScacchiPainter.Tests
         /// </summary>
         private static string Stampa(string dettagli, DataTable t)
         {
-            var engine = new Engine(Modello(dettagli, "0.1.1.0"));
+            return Stampa(new Engine(Modello(dettagli, "0.1.1.0")), t);
+        }
+
+        private static string Stampa(Engine engine, DataTable t)
+        {
             var ds = new DataSet();
             ds.Tables.Add(t);
             engine.SetDataSource(ds);
@@ -102,10 +106,15 @@ namespace ScacchiPainter.Tests
             var t = new DataTable("t");
             t.Columns.Add("foto", typeof(byte[]));
             t.Rows.Add(new object[] { ScacchiPainter.Core.GDI.Utility.imageToByteArray(new Bitmap(30, 20), ImageFormat.Png) });
+            t.Rows.Add(DBNull.Value); // una cella vuota non ferma la stampa
+            string immagini = "<Image id='i' Binding='foto' X='10' Y='10' Width='60' Height='40' />" +
+                              "<Image id='s' Binding='foto' X='10' Y='60' Width='90' Height='20' KeepAspectRatio='false' />";
 
-            string elenco = Esegui("pdfimages", "-list " + Stampa("<Image id='i' Binding='foto' X='10' Y='10' Width='60' Height='40' />", t));
+            string elenco = Esegui("pdfimages", "-list " + Stampa(immagini, t));
 
             Assert.Matches(@"\n\s*1\s+0\s+image\s+30\s+20\s", elenco);
+            // stirata senza proporzioni riempie il riquadro di 90 x 20 mm: 30 px su 90 mm, 20 px su 20 mm (x-ppi 8, y-ppi 25)
+            Assert.Matches(@"\n\s*1\s+\d+\s+image\s+30\s+20\s.*\s8\s+25\s", elenco);
         }
 
         [Fact]
@@ -133,6 +142,60 @@ namespace ScacchiPainter.Tests
             Assert.All(giustificato, r => Assert.InRange(r.Min(p => p.X0), 100 * mm - 0.5, 100 * mm + 1.5));
             Assert.All(giustificato.Take(giustificato.Count - 1), r => Assert.InRange(r.Max(p => p.X1), 160 * mm - 1.5, 160 * mm + 0.5));
             Assert.True(giustificato.Last().Max(p => p.X1) < 160 * mm - 10);
+        }
+
+        [Fact]
+        public void PageBandsNumberEachPageOfTheTotalAndParametersBindInsideRows()
+        {
+            var t = new DataTable("t");
+            t.Columns.Add("testo", typeof(string));
+            t.Rows.Add("riga 1");
+            t.Rows.Add("riga 2");
+            t.Rows.Add("riga 3");
+            var modello = Modello("<TextArea id='r' Binding='testo' X='0' Y='0' Width='50' Height='10' />" +
+                                  "<TextArea id='t' Binding='{titolo}' X='100' Y='0' Width='50' Height='10' />", "0.1.1.0");
+            var report = modello.Root.Element("DocumentReport");
+            report.Element("PageHeader").SetAttributeValue("Height", "100"); // non stampata: non occupa spazio
+            report.Element("ReportFooter").ReplaceWith(XElement.Parse("<ReportFooter Height='10' NewPageBefore='false' Print='true'><TextArea id='f' X='0' Y='0' Width='50' Height='10'>fine</TextArea></ReportFooter>"));
+            report.Element("PageFooter").ReplaceWith(XElement.Parse("<PageFooter Height='10' NewPageBefore='false' Print='true'>" +
+                "<TextArea id='p' Binding='{page}' Format='pagina {0}' X='0' Y='0' Width='50' Height='10' /><TextArea id='n' Binding='{pages}' Format='di {0}' X='100' Y='0' Width='50' Height='10' /></PageFooter>"));
+            modello.Root.Element("DocumentSettings").Add(XElement.Parse("<Parameters><Parameter Name='titolo' Type='String' /></Parameters>"));
+            var engine = new Engine(modello);
+            engine.Parameters.Add(new DocumentSettings.Parameter("titolo", FieldType.String) { Value = "Rassegna" });
+
+            string pdf = Stampa(engine, t);
+
+            Assert.Matches(@"Pages:\s+3\n", Esegui("pdfinfo", pdf));
+            for (int n = 1; n <= 3; n++)
+            {
+                string cima = Esegui("pdftotext", "-f " + n + " -l " + n + " -x 0 -y 0 -W 600 -H 60 " + pdf + " -");
+                Assert.Contains("riga " + n, cima);
+                Assert.Contains("Rassegna", cima);
+                Assert.Matches("pagina " + n + @"\s+di 3", Esegui("pdftotext", "-f " + n + " -l " + n + " -y 780 -W 600 -H 62 " + pdf + " -"));
+            }
+            Assert.Contains("fine", Esegui("pdftotext", "-f 3 -l 3 " + pdf + " -"));
+        }
+
+        [Fact]
+        public void FractionalMillimetresReadAlikeUnderACommaDecimalCulture()
+        {
+            var t = new DataTable("t");
+            t.Columns.Add("testo", typeof(string));
+            t.Rows.Add("alfa");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string pdf;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+                pdf = Stampa("<TextArea id='a' Binding='testo' X='10.5' Y='0' Width='60.5' Height='10' />", t);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+
+            var m = Regex.Match(Esegui("pdftotext", "-bbox " + pdf + " -"), "xMin=\"([0-9.]+)\"");
+            Assert.InRange(Num(m, 1), 10.5 * 842 / 297 - 0.5, 10.5 * 842 / 297 + 0.5);
         }
 
         private static double Num(Match m, int gruppo)

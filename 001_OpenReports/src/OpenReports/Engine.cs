@@ -114,6 +114,13 @@ namespace OpenReports
 				_registerFonts(path);
 			}
 			
+			if (stream != Stream.Null)
+			{
+				//il totale delle pagine si sa solo a stampa finita: lo conto prima con una stampa che non scrive nulla
+				RenderPDF(Stream.Null);
+				_totalPages = _currentPage;
+			}
+			
 			float currentHeight = 0;
 			
 			float paginaHeightInPoints = Utility.MillimetersToPoint(_document.Settings.Height);
@@ -122,7 +129,7 @@ namespace OpenReports
 			iTextSharp.text.Document itextDoc = new iTextSharp.text.Document(paginaSize);
 			PdfWriter writer = PdfWriter.GetInstance(itextDoc, stream);
 			itextDoc.Open();
-			itextDoc.AddAuthor(System.Reflection.Assembly.GetEntryAssembly().FullName);
+			itextDoc.AddAuthor(System.Reflection.Assembly.GetEntryAssembly()?.FullName ?? "");
 			
 			string fullname = Assembly.GetExecutingAssembly().FullName;
 			string version = Utility.Serialize(fullname.Split(new char[] {','}).Skip(1).Take(1).ToList(), ' ');
@@ -195,19 +202,32 @@ namespace OpenReports
 						if (d.Print)
 						{
 							
-							if (currentHeight + d.Height + paginaFixedBottom > _document.Settings.Height || pageHeaderPrinted)
+							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || pageHeaderPrinted)
 							{
-								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore))
+								//i dettagli iniziano una pagina nuova, se non li precede l'intestazione del report sulla sua
+								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
 								{
 									itextDoc.NewPage();
+									_currentPage++;
 									currentHeight = 0;
 								}
 								pageHeaderPrinted = false;
-								PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
-								myPageHeader.DefaultFont = _document.Settings.DefaultFont;
-								_bind(myPageHeader.PrintableItems);
-								myPageHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
-								currentHeight += myPageHeader.Height;
+								if (r.PageHeader.Print)
+								{
+									PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
+									myPageHeader.DefaultFont = _document.Settings.DefaultFont;
+									_bind(myPageHeader.PrintableItems);
+									myPageHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
+									currentHeight += myPageHeader.Height;
+								}
+								//il piede di pagina va in fondo alla pagina, nello spazio riservato da paginaFixedBottom
+								if (r.PageFooter.Print && !r.PageFooter.NewPageBefore)
+								{
+									PageHF myPageFooter = new PageHF(r.PageFooter.GetXmlElement());
+									myPageFooter.DefaultFont = _document.Settings.DefaultFont;
+									_bind(myPageFooter.PrintableItems);
+									myPageFooter.PrintMe(writer.DirectContent, _document.Settings.Height - paginaFixedBottom - _document.Settings.PageMargins.Top, _document.Settings.PageMargins);
+								}
 							}
 							
 							ReportDetail mydetail = new ReportDetail(d.GetXmlElement());
@@ -226,7 +246,6 @@ namespace OpenReports
 						_currentPage++;
 						currentHeight = 0;
 					}
-					_currentPage++;
 					ReportHF myReportFooter = new ReportHF(r.ReportFooter.GetXmlElement());
 					myReportFooter.DefaultFont = _document.Settings.DefaultFont;
 					_bind(myReportFooter.PrintableItems);
@@ -258,6 +277,8 @@ namespace OpenReports
 			XmlReader reader = XmlReader.Create(stream);
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.Schemas.Add(null, reader);
+			reader.Close();
+			stream.Close();
 			settings.ValidationType = ValidationType.Schema;
 			
 			XmlReader validator = XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
@@ -271,6 +292,10 @@ namespace OpenReports
 			catch (Exception)
 			{
 				throw;
+			}
+			finally
+			{
+				validator.Close();
 			}
 			if (XDoc.Element("OpenReports").Attribute("Version").Value == "0.1.1.0")
 			{
@@ -335,7 +360,7 @@ namespace OpenReports
 				}
 			}
 			
-			if (_currentRow != null)
+			if (_currentRow != null && !(binding.StartsWith("{") && binding.EndsWith("}")))
 			{
 				if (_currentRow[binding].GetType().Name.ToLower() == "byte[]")
 				{
@@ -373,8 +398,8 @@ namespace OpenReports
 						if (((Image)item).Binding != "")
 						{
 							object obj = _getBindedData(((Image)item).Binding);
-							System.Drawing.Image i = (System.Drawing.Image)obj;
-							((Image)item).RawImage = i;
+							if (obj is System.Drawing.Image i)
+								((Image)item).RawImage = i;
 						}
 						break;
 
@@ -446,9 +471,10 @@ namespace OpenReports
 
 		public void RenderPDF(string FileName)
 		{
-			Stream myFile = File.Open(FileName, FileMode.Create, FileAccess.Write);
-			RenderPDF(myFile);
-			myFile.Close();
+			using (Stream myFile = File.Open(FileName, FileMode.Create, FileAccess.Write))
+			{
+				RenderPDF(myFile);
+			}
 		}
 		
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -32,7 +33,7 @@ namespace OpenReports
 
             try
             {
-                _width = Convert.ToSingle(textarea.Attribute("Width").Value);
+                _width = Convert.ToSingle(textarea.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -40,7 +41,7 @@ namespace OpenReports
             }
             try
             {
-                _size = Convert.ToSingle(textarea.Attribute("Size").Value);
+                _size = Convert.ToSingle(textarea.Attribute("Size").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -49,7 +50,7 @@ namespace OpenReports
 
             try
             {
-                _height = Convert.ToSingle(textarea.Attribute("Height").Value);
+                _height = Convert.ToSingle(textarea.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -302,22 +303,24 @@ namespace OpenReports
             }
 
             drawFont.SetStyle(iTextSharp.text.Font.UNDEFINED);
+            int style = 0;
             if (_fontStyle.Contains("Bold"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.BOLD);
+                style |= iTextSharp.text.Font.BOLD;
             }
             if (_fontStyle.Contains("Italic"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.ITALIC);
+                style |= iTextSharp.text.Font.ITALIC;
             }
             if (_fontStyle.Contains("Underline"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.UNDERLINE);
+                style |= iTextSharp.text.Font.UNDERLINE;
             }
             if (_fontStyle.Contains("Strikeout"))
             {
-                drawFont.SetStyle(iTextSharp.text.Font.STRIKETHRU);
+                style |= iTextSharp.text.Font.STRIKETHRU;
             }
+            drawFont.SetStyle(style);
             drawFont.Color = new BaseColor(_color.R, _color.G, _color.B, _color.A);
             cb.FromTopDrawText(_text, drawFont, Utility.MillimetersToPoint(X), Utility.MillimetersToPoint(Y), Utility.MillimetersToPoint(Width), Utility.MillimetersToPoint(Height), lhalign);
         }
