@@ -130,12 +130,14 @@ namespace ScacchiPainter.Tests
             first.Twins.Add(new Twin { Type = TwinTypes.AddPiece, Value1 = "d4", Value3 = "q" });
             first.Twins.Add(new Twin { Type = TwinTypes.Rotation90 });
             var second = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Direct, false, true, 3, ProblemStipulationsObjective.Mate) };
+            var stallMax = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Help, true, false, 2, ProblemStipulationsObjective.Stalemate) };
+            var stallSerie = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Direct, false, true, 4, ProblemStipulationsObjective.Stalemate) };
             var file = TempFile(".pbm");
 
-            new DatabasePositions { first, second }.SaveProblemiste(file);
+            new DatabasePositions { first, second, stallMax, stallSerie }.SaveProblemiste(file);
 
             var back = new DatabasePositions(file);
-            Assert.Equal(2, back.Count);
+            Assert.Equal(4, back.Count);
             Assert.Equal(Fen(first), Fen(back[0]));
             Assert.Equal(ProblemStipulationsType.Help, back[0].ProblemInfo.StipulationType);
             Assert.Equal(2.5M, back[0].ProblemInfo.Moves);
@@ -148,6 +150,9 @@ namespace ScacchiPainter.Tests
             Assert.Equal(Fen(second), Fen(back[1]));
             Assert.Equal(new object[] { ProblemStipulationsType.Direct, true, 3M, ProblemStipulationsObjective.Mate },
                 new object[] { back[1].ProblemInfo.StipulationType, back[1].ProblemInfo.IsSerie, back[1].ProblemInfo.Moves, back[1].ProblemInfo.StipulationObjective });
+            Func<ProblemTypeInfo, object[]> tipo = i => new object[] { i.StipulationType, i.IsMaximum, i.IsSerie, i.Moves, i.StipulationObjective };
+            Assert.Equal(tipo(stallMax.ProblemInfo), tipo(back[2].ProblemInfo));
+            Assert.Equal(tipo(stallSerie.ProblemInfo), tipo(back[3].ProblemInfo));
         }
     }
 }

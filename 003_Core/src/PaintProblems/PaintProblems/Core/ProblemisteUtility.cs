@@ -209,7 +209,7 @@ namespace ScacchiPainter.Core
         internal static byte GetByteFromProblemType(ProblemTypeInfo info)
         {
             int tipo = info.StipulationType == ProblemStipulationsType.Help ? 1 : info.StipulationType == ProblemStipulationsType.Self ? 2 : info.StipulationType == ProblemStipulationsType.Reflex ? 3 : 0;
-            if (info.StipulationObjective == ProblemStipulationsObjective.Stalemate) tipo += 16;
+            if (info.StipulationObjective == ProblemStipulationsObjective.Stalemate) tipo += 8;     // 16 si confonderebbe con serie (48 = 32 + 16) e mezza mossa (64 = 48 + 16)
             if (info.IsMaximum) tipo += 32;
             if (info.IsSerie) tipo += 48;
             if (Math.Truncate(info.Moves) != info.Moves) tipo += 64;
