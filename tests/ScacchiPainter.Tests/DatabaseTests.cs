@@ -92,7 +92,7 @@ namespace ScacchiPainter.Tests
     <Twins />
     <Pieces><Piece Type=""King"" Color=""White"" Column=""ColE"" Traverse=""Row1"" /></Pieces>
     <Authors><Author><NameAndSurname>Mario Rossi</NameAndSurname></Author></Authors>
-    <Solution>MS5RZTcj</Solution>
+    <Solution>MS5RZTcjIOg=</Solution>
   </SP_Item>
 </ScacchiPainterDatabase>");
 
@@ -101,7 +101,10 @@ namespace ScacchiPainter.Tests
             Assert.Equal(ProblemStipulationsType.Self, back.ProblemInfo.StipulationType);
             Assert.Equal("1° Prize", back.GetCompletePrizeDescription());
             Assert.Equal("Mario Rossi", back.Composers.Single().NameAndSurname);
-            Assert.Equal("1.Qe7#", back.Note);
+            Assert.Equal("1.Qe7# è", back.Note);
+
+            File.WriteAllText(file, File.ReadAllText(file).Replace(@"version=""0.1.0.1"" ", ""));
+            Assert.Equal("1.Qe7# è", Assert.Single(new DatabasePositions(file)).Note);
         }
 
         [Fact]

@@ -266,7 +266,7 @@ namespace ScacchiPainter.Core
 
         //Metodi ScacchiPainter X
         #region "Metodi ScacchiPainter X"
-        private Version _version;
+        private Version _version = new Version(0, 1, 0, 3);    // senza l'attributo version si leggono tutti gli elementi presenti
 
         private void LoadFromSPX(string nomefile)
         {

@@ -26,7 +26,7 @@ namespace ScacchiPainter.Core
                 throw;
             }
 
-            var version = new Version(XDoc.Element("ScacchiPainterDatabase").Attribute("version").Value);
+            var version = new Version((string)XDoc.Element("ScacchiPainterDatabase").Attribute("version") ?? "0.1.0.3");    // senza versione: come DatabasePositions._version
             List<Version> SupportedVersions = new List<Version> { new Version(0, 1, 0, 0), new Version(0, 1, 0, 1), new Version(0, 1, 0, 2),
                                                                   new Version(0, 1, 0, 3) };
             if (SupportedVersions.Contains(version))
