@@ -47,7 +47,7 @@ namespace ScacchiPainter.Tests
             const string fen = "4k3/1*Q6/8/8/8/8/4P3/4K2N:1";
             var position = new PositionInfo(fen)
             {
-                Date = new DateTime(2024, 3, 15), Source = "Problemesis", Note = "1.Qe7#", PrizeRanking = 2, PrizeDescription = "Prize",
+                Date = new DateTime(2024, 3, 15), Source = "Problemesis", Note = "1.Qe7# Łódź", PrizeRanking = 2, PrizeDescription = "Prize",
                 TwinSequence = TwinSequenceTypes.Progressive, ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Help, false, false, 2.5M, ProblemStipulationsObjective.Mate),
                 Tags = new List<string> { "miniature" },
                 CellDecorators = new List<CellDecorator> { new CellDecorator { Type = DecoratorType.BackColor, Column = CellColumns.ColE, Traverse = CellRows.Row4, Value = "#ff0000" } }
@@ -79,7 +79,7 @@ namespace ScacchiPainter.Tests
             var decorator = back.CellDecorators.Single();
             Assert.Equal(new object[] { DecoratorType.BackColor, CellColumns.ColE, CellRows.Row4, "#ff0000" }, new object[] { decorator.Type, decorator.Column, decorator.Traverse, decorator.Value });
             Assert.Equal("2° Prize", back.GetCompletePrizeDescription());
-            Assert.Equal(new[] { "Problemesis", "1.Qe7#" }, new[] { back.Source, back.Note });
+            Assert.Equal(new[] { "Problemesis", "1.Qe7# Łódź" }, new[] { back.Source, back.Note });
             Assert.Equal(position.Date, back.Date);
         }
 

@@ -1034,7 +1034,7 @@ namespace ScacchiPainter.Core
                 file.Write((short)0);
                 file.Write(ProblemisteUtility.GetByteFromProblemType(info.ProblemInfo));
                 file.Write((byte)Math.Truncate(info.ProblemInfo.Moves));
-                Func<string, byte[]> testo = s => (s ?? "").Select(c => (byte)c).ToArray();
+                Func<string, byte[]> testo = s => Encoding.GetEncoding(28591).GetBytes(s ?? "");     // Latin-1, un byte per carattere come ReadStringFromPosition: i bit alti non si troncano
                 foreach (byte[] b in new[] { testo(string.Join(";", info.Composers.Select(c => c.NameAndSurname))), testo(info.Source),
                     testo(info.PrizeRanking + "." + info.PrizeDescription), testo(auth.Address), testo(info.Note), gemelli.ToArray(), testo(auth.City) })
                 {

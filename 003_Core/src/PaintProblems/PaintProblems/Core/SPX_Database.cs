@@ -35,13 +35,8 @@ namespace ScacchiPainter.Core
         }
         public static string ConvertToBase64String(string text)
         {
-            //convert the string to byte array
-            char[] theCharArray = text.ToCharArray();
-            byte[] byteArray = new byte[theCharArray.Length];
-            for (int index = 0; index < theCharArray.Length; index++)
-            {
-                byteArray[index] = (byte)theCharArray[index];
-            }
+            //convert the string to byte array (UTF-8: i caratteri oltre Latin-1 non perdono i bit alti)
+            byte[] byteArray = Encoding.UTF8.GetBytes(text);
             //convert the byte array to base64 string
             return Convert.ToBase64String(byteArray, 0, byteArray.Length);
         }
@@ -49,6 +44,14 @@ namespace ScacchiPainter.Core
         public static string ConvertFromBase64String(string text)
         {
             byte[] theByteArray = Convert.FromBase64String(text);
+            try
+            {
+                return new UTF8Encoding(false, true).GetString(theByteArray);
+            }
+            catch (ArgumentException)
+            {
+                // non è UTF-8: file scritto prima, un byte per carattere (Latin-1)
+            }
             StringBuilder sb = new StringBuilder();
             foreach (byte theByte in theByteArray)
             {
