@@ -39,6 +39,11 @@ namespace ScacchiPainter.Tests
             Assert.Equal(position.Date, back.Date);
             Assert.Equal("", back.Source);
             Assert.Equal("1.Qe7#", back.Note);
+
+            position.Composers[0].NameAndSurname = "Niccolò Rossi";
+            db.SaveSP(file, position);
+            composer = new DatabasePositions(file).Single().Composers.Single();
+            Assert.Equal(new[] { "Niccol? Rossi", "Via Roma 1" }, new[] { composer.NameAndSurname, composer.Address });
         }
 
         [Fact]

@@ -179,7 +179,7 @@ namespace ScacchiPainter.Core
             {
                 File.Delete(filename);
             }
-            BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
+            using BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create), Encoding.ASCII);    // campi a larghezza fissa, letti in ASCII da LoadFromSP
             Int16[] posiz = new Int16[64];
 
             for (int i = 1; i <= 64; i++)
