@@ -53,6 +53,8 @@ namespace ScacchiPainter.Tests
             Assert.Equal("BeginProblem\r\nCondition Circe\r\nPieces\r\nWhite AMd5 ga1 Ke1 \r\nBlack Ke8 \r\n"
                 + "Stipulation #2\r\nOption NoBoard Try Set Variation\r\nTwin Move e1 e2\r\nEndProblem\r\n",
                 position.GetNotation(NotationTypes.Popeye));
+            position.ProblemInfo.Moves = 2.5M;
+            Assert.Contains("\r\nOption WhiteToPlay NoBoard Try Set Variation\r\n", position.GetNotation(NotationTypes.Popeye));
             // un pezzo ruotato senza tipo fairy ferma la soluzione (FairyPieceNotSet)
             Assert.True(position.CheckFairyPieces());
             position.Pieces.Find(p => p.Type == PieceTypes.King && p.Color == PieceColors.Black).Rotation = PieceRotation.UpsideDown;

@@ -530,6 +530,7 @@ namespace ScacchiPainter.Core
                 #region Popeye
                 case NotationTypes.Popeye:
                     result = "BeginProblem\r\n";
+                    int opzioniDate = _options.Count;   // WhiteToPlay e Duplex, aggiunte qui sotto, non tolgono le opzioni di default
                     if (_conditions.Count > 0)
                     {
                         result += ("Condition " + Utility.GetSingleStringFromList(_conditions, " ")).Trim() + "\r\n";
@@ -638,7 +639,7 @@ namespace ScacchiPainter.Core
                                 break;
                         }
                     }
-                    if (_options.Count == 0)
+                    if (opzioniDate == 0)
                     {
                         _options.Add("NoBoard");
                         _options.Add("Try");
