@@ -13,5 +13,11 @@ namespace ScacchiPainter.Tests
             var position = new PositionInfo(fen);
             Assert.Equal(fen, position.GetNotation(NotationTypes.AccademiaDelProblema));
         }
+
+        [Fact]
+        public void PieceTypeGivesTheConfiguredLetter()
+        {
+            Assert.Equal("T", new DefaultNotations("RDTACPrdtacp").GetCurrentNotationOfPiece(PieceTypes.Rock));
+        }
     }
 }

@@ -104,22 +104,22 @@ namespace ScacchiPainter.Core
                     r = "";
                     break;
                 case PieceTypes.King:
-                    r = this.GetCurrentNotationOfPiece("K");
+                    r = this.GetCurrentNotationOfPiece("WhiteKing");
                     break;
                 case PieceTypes.Queen:
-                    r = this.GetCurrentNotationOfPiece("Q");
+                    r = this.GetCurrentNotationOfPiece("WhiteQueen");
                     break;
                 case PieceTypes.Rock:
-                    r = this.GetCurrentNotationOfPiece("R");
+                    r = this.GetCurrentNotationOfPiece("WhiteRock");
                     break;
                 case PieceTypes.Bishop:
-                    r = this.GetCurrentNotationOfPiece("B");
+                    r = this.GetCurrentNotationOfPiece("WhiteBishop");
                     break;
                 case PieceTypes.Horse:
-                    r = this.GetCurrentNotationOfPiece("S");
+                    r = this.GetCurrentNotationOfPiece("WhiteHorse");
                     break;
                 case PieceTypes.Pawn:
-                    r = this.GetCurrentNotationOfPiece("P");
+                    r = this.GetCurrentNotationOfPiece("WhitePawn");
                     break;
                 case PieceTypes.HorseQueen:
                     r = this.GetCurrentNotationOfPiece("A");
