@@ -16,6 +16,7 @@ namespace ScacchiPainter.Tests
             fairies.PathOfDb = file;
             fairies.LoadList();
             Assert.Equal("amazon", fairies["am"].Descrizione);
+            Assert.Contains("amazon", new Piece(PieceTypes.Queen, PieceColors.White, CellColumns.ColA, CellRows.Row1, "am").Title);
 
             File.WriteAllText(file, @"<FairyPieces><FairyPiece Codice=""zz"" Descrizione=""zebra test"" ParmsNames=""X;Y"" /></FairyPieces>");
             fairies.LoadList();

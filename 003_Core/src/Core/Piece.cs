@@ -12,7 +12,7 @@ namespace ScacchiPainter.Core
         private CellLocation _location;
         private PieceRotation _rotation;
         private string _fairy;
-        private string[] _parms = new string[2];
+        private string[] _parms = new string[] { "", "" };
         private PieceAttributes _attribute;
 
         /// <summary>
