@@ -180,9 +180,9 @@ namespace ScacchiPainter.Core
 
             sw.Close();
 
-            _parameters.Add("tmp");           // il parametro è per il file di input
+            List<string> parametri = new List<string>(_parameters) { "tmp" };           // il parametro è per il file di input (una volta sola, anche se Solve è richiamato)
 
-            string Argomenti = Utility.ListParamsToString(_parameters);
+            string Argomenti = Utility.ListParamsToString(parametri);
 
             if (Verbose == true && DataReceived != null)
             {
@@ -199,7 +199,12 @@ namespace ScacchiPainter.Core
             while (!_StopPending)
             {
 
-                string line = engine.StandardOutput.ReadLine() + "\r\n";
+                string riga = engine.StandardOutput.ReadLine();
+                if (riga == null)
+                {
+                    engine.WaitForExit();   // output chiuso prima dell'uscita: si attende il processo invece di ciclare a vuoto
+                }
+                string line = riga + "\r\n";
                 if (DataReceived != null)
                 {
                     DataReceived(this, line);
