@@ -76,7 +76,7 @@ namespace ScacchiPainter.Core
         {
             PositionInfo info = new PositionInfo();
 
-            BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
+            using BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
             long dim = file.BaseStream.Length;
             long pos = file.BaseStream.Position;
             Int16[] posizioni = new Int16[64];
@@ -232,7 +232,7 @@ namespace ScacchiPainter.Core
 
 
             }
-            if (this.Count >= 1)
+            if (pos != null)    // i dati scritti sono quelli di pos, anche se l'elenco è vuoto
             {
                 foreach (Int16 ipos in posiz)
                 {
@@ -881,7 +881,8 @@ namespace ScacchiPainter.Core
             List<int> solution = new List<int>();
             List<int> solDiagram = new List<int>();
             List<int> city = new List<int>();
-            BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
+            using FileStream flusso = File.Open(nomefile, FileMode.Open);     // chiuso anche se la lettura si interrompe
+            BinaryReader file = new BinaryReader(flusso);
             int count = file.ReadByte() + 1;
             file.ReadByte();
             for (int i = 0; i < count; i++)
@@ -1015,7 +1016,7 @@ namespace ScacchiPainter.Core
         // inverso di LoadFromProblemiste: intestazione, 96 byte per posizione, poi i testi (Int16 lunghezza + byte)
         public void SaveProblemiste(string filename)
         {
-            BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
+            using BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
             BinaryWriter testi = new BinaryWriter(new MemoryStream());
             long inizioTesti = 2 + this.Count * 96;
             file.Write((byte)(this.Count - 1));

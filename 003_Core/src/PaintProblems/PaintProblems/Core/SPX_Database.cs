@@ -10,11 +10,12 @@ namespace ScacchiPainter.Core
 
         public static bool CheckXMLDocument(System.Xml.Linq.XDocument XDoc)
         {
-            System.Xml.XmlReader xsd = System.Xml.XmlReader.Create(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ScacchiPainter.Core.ScacchiPainter.xsd"));
+            using System.IO.Stream schema = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ScacchiPainter.Core.ScacchiPainter.xsd");
+            using System.Xml.XmlReader xsd = System.Xml.XmlReader.Create(schema);
             System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
             settings.Schemas.Add(null, xsd);
             settings.ValidationType = System.Xml.ValidationType.Schema;
-            System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
+            using System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
             try
             {
                 while (reader.Read())
