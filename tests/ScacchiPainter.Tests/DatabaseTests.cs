@@ -39,6 +39,11 @@ namespace ScacchiPainter.Tests
             Assert.Equal(position.Date, back.Date);
             Assert.Equal("", back.Source);
             Assert.Equal("1.Qe7#", back.Note);
+
+            position.Composers[0].NameAndSurname = "Niccolò Rossi";
+            db.SaveSP(file, position);
+            composer = new DatabasePositions(file).Single().Composers.Single();
+            Assert.Equal(new[] { "Niccol? Rossi", "Via Roma 1" }, new[] { composer.NameAndSurname, composer.Address });
         }
 
         [Fact]
@@ -47,7 +52,7 @@ namespace ScacchiPainter.Tests
             const string fen = "4k3/1*Q6/8/8/8/8/4P3/4K2N:1";
             var position = new PositionInfo(fen)
             {
-                Date = new DateTime(2024, 3, 15), Source = "Problemesis", Note = "1.Qe7#", PrizeRanking = 2, PrizeDescription = "Prize",
+                Date = new DateTime(2024, 3, 15), Source = "Problemesis", Note = "1.Qe7# Łódź", PrizeRanking = 2, PrizeDescription = "Prize",
                 TwinSequence = TwinSequenceTypes.Progressive, ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Help, false, false, 2.5M, ProblemStipulationsObjective.Mate),
                 Tags = new List<string> { "miniature" },
                 CellDecorators = new List<CellDecorator> { new CellDecorator { Type = DecoratorType.BackColor, Column = CellColumns.ColE, Traverse = CellRows.Row4, Value = "#ff0000" } }
@@ -79,7 +84,7 @@ namespace ScacchiPainter.Tests
             var decorator = back.CellDecorators.Single();
             Assert.Equal(new object[] { DecoratorType.BackColor, CellColumns.ColE, CellRows.Row4, "#ff0000" }, new object[] { decorator.Type, decorator.Column, decorator.Traverse, decorator.Value });
             Assert.Equal("2° Prize", back.GetCompletePrizeDescription());
-            Assert.Equal(new[] { "Problemesis", "1.Qe7#" }, new[] { back.Source, back.Note });
+            Assert.Equal(new[] { "Problemesis", "1.Qe7# Łódź" }, new[] { back.Source, back.Note });
             Assert.Equal(position.Date, back.Date);
         }
 
@@ -92,7 +97,7 @@ namespace ScacchiPainter.Tests
     <Twins />
     <Pieces><Piece Type=""King"" Color=""White"" Column=""ColE"" Traverse=""Row1"" /></Pieces>
     <Authors><Author><NameAndSurname>Mario Rossi</NameAndSurname></Author></Authors>
-    <Solution>MS5RZTcj</Solution>
+    <Solution>MS5RZTcjIOg=</Solution>
   </SP_Item>
 </ScacchiPainterDatabase>");
 
@@ -101,7 +106,10 @@ namespace ScacchiPainter.Tests
             Assert.Equal(ProblemStipulationsType.Self, back.ProblemInfo.StipulationType);
             Assert.Equal("1° Prize", back.GetCompletePrizeDescription());
             Assert.Equal("Mario Rossi", back.Composers.Single().NameAndSurname);
-            Assert.Equal("1.Qe7#", back.Note);
+            Assert.Equal("1.Qe7# è", back.Note);
+
+            File.WriteAllText(file, File.ReadAllText(file).Replace(@"version=""0.1.0.1"" ", ""));
+            Assert.Equal("1.Qe7# è", Assert.Single(new DatabasePositions(file)).Note);
         }
 
         [Fact]
@@ -130,12 +138,14 @@ namespace ScacchiPainter.Tests
             first.Twins.Add(new Twin { Type = TwinTypes.AddPiece, Value1 = "d4", Value3 = "q" });
             first.Twins.Add(new Twin { Type = TwinTypes.Rotation90 });
             var second = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Direct, false, true, 3, ProblemStipulationsObjective.Mate) };
+            var stallMax = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Help, true, false, 2, ProblemStipulationsObjective.Stalemate) };
+            var stallSerie = new PositionInfo("8/8/8/8/8/8/8/K6k") { ProblemInfo = new ProblemTypeInfo(ProblemStipulationsType.Direct, false, true, 4, ProblemStipulationsObjective.Stalemate) };
             var file = TempFile(".pbm");
 
-            new DatabasePositions { first, second }.SaveProblemiste(file);
+            new DatabasePositions { first, second, stallMax, stallSerie }.SaveProblemiste(file);
 
             var back = new DatabasePositions(file);
-            Assert.Equal(2, back.Count);
+            Assert.Equal(4, back.Count);
             Assert.Equal(Fen(first), Fen(back[0]));
             Assert.Equal(ProblemStipulationsType.Help, back[0].ProblemInfo.StipulationType);
             Assert.Equal(2.5M, back[0].ProblemInfo.Moves);
@@ -148,6 +158,9 @@ namespace ScacchiPainter.Tests
             Assert.Equal(Fen(second), Fen(back[1]));
             Assert.Equal(new object[] { ProblemStipulationsType.Direct, true, 3M, ProblemStipulationsObjective.Mate },
                 new object[] { back[1].ProblemInfo.StipulationType, back[1].ProblemInfo.IsSerie, back[1].ProblemInfo.Moves, back[1].ProblemInfo.StipulationObjective });
+            Func<ProblemTypeInfo, object[]> tipo = i => new object[] { i.StipulationType, i.IsMaximum, i.IsSerie, i.Moves, i.StipulationObjective };
+            Assert.Equal(tipo(stallMax.ProblemInfo), tipo(back[2].ProblemInfo));
+            Assert.Equal(tipo(stallSerie.ProblemInfo), tipo(back[3].ProblemInfo));
         }
     }
 }

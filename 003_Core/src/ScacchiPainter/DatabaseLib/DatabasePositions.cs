@@ -76,7 +76,7 @@ namespace ScacchiPainter.Core
         {
             PositionInfo info = new PositionInfo();
 
-            BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
+            using BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
             long dim = file.BaseStream.Length;
             long pos = file.BaseStream.Position;
             Int16[] posizioni = new Int16[64];
@@ -179,7 +179,7 @@ namespace ScacchiPainter.Core
             {
                 File.Delete(filename);
             }
-            BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
+            using BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create), Encoding.ASCII);    // campi a larghezza fissa, letti in ASCII da LoadFromSP
             Int16[] posiz = new Int16[64];
 
             for (int i = 1; i <= 64; i++)
@@ -232,7 +232,7 @@ namespace ScacchiPainter.Core
 
 
             }
-            if (this.Count >= 1)
+            if (pos != null)    // i dati scritti sono quelli di pos, anche se l'elenco è vuoto
             {
                 foreach (Int16 ipos in posiz)
                 {
@@ -266,7 +266,7 @@ namespace ScacchiPainter.Core
 
         //Metodi ScacchiPainter X
         #region "Metodi ScacchiPainter X"
-        private Version _version;
+        private Version _version = new Version(0, 1, 0, 3);    // senza l'attributo version si leggono tutti gli elementi presenti
 
         private void LoadFromSPX(string nomefile)
         {
@@ -881,7 +881,8 @@ namespace ScacchiPainter.Core
             List<int> solution = new List<int>();
             List<int> solDiagram = new List<int>();
             List<int> city = new List<int>();
-            BinaryReader file = new BinaryReader(File.Open(nomefile, FileMode.Open));
+            using FileStream flusso = File.Open(nomefile, FileMode.Open);     // chiuso anche se la lettura si interrompe
+            BinaryReader file = new BinaryReader(flusso);
             int count = file.ReadByte() + 1;
             file.ReadByte();
             for (int i = 0; i < count; i++)
@@ -1015,7 +1016,7 @@ namespace ScacchiPainter.Core
         // inverso di LoadFromProblemiste: intestazione, 96 byte per posizione, poi i testi (Int16 lunghezza + byte)
         public void SaveProblemiste(string filename)
         {
-            BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
+            using BinaryWriter file = new BinaryWriter(File.Open(filename, FileMode.Create));
             BinaryWriter testi = new BinaryWriter(new MemoryStream());
             long inizioTesti = 2 + this.Count * 96;
             file.Write((byte)(this.Count - 1));
@@ -1034,7 +1035,7 @@ namespace ScacchiPainter.Core
                 file.Write((short)0);
                 file.Write(ProblemisteUtility.GetByteFromProblemType(info.ProblemInfo));
                 file.Write((byte)Math.Truncate(info.ProblemInfo.Moves));
-                Func<string, byte[]> testo = s => (s ?? "").Select(c => (byte)c).ToArray();
+                Func<string, byte[]> testo = s => Encoding.GetEncoding(28591).GetBytes(s ?? "");     // Latin-1, un byte per carattere come ReadStringFromPosition: i bit alti non si troncano
                 foreach (byte[] b in new[] { testo(string.Join(";", info.Composers.Select(c => c.NameAndSurname))), testo(info.Source),
                     testo(info.PrizeRanking + "." + info.PrizeDescription), testo(auth.Address), testo(info.Note), gemelli.ToArray(), testo(auth.City) })
                 {

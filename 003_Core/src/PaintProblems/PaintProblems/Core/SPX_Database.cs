@@ -10,11 +10,12 @@ namespace ScacchiPainter.Core
 
         public static bool CheckXMLDocument(System.Xml.Linq.XDocument XDoc)
         {
-            System.Xml.XmlReader xsd = System.Xml.XmlReader.Create(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ScacchiPainter.Core.ScacchiPainter.xsd"));
+            using System.IO.Stream schema = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ScacchiPainter.Core.ScacchiPainter.xsd");
+            using System.Xml.XmlReader xsd = System.Xml.XmlReader.Create(schema);
             System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
             settings.Schemas.Add(null, xsd);
             settings.ValidationType = System.Xml.ValidationType.Schema;
-            System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
+            using System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XDoc.ToString()), settings);
             try
             {
                 while (reader.Read())
@@ -26,7 +27,7 @@ namespace ScacchiPainter.Core
                 throw;
             }
 
-            var version = new Version(XDoc.Element("ScacchiPainterDatabase").Attribute("version").Value);
+            var version = new Version((string)XDoc.Element("ScacchiPainterDatabase").Attribute("version") ?? "0.1.0.3");    // senza versione: come DatabasePositions._version
             List<Version> SupportedVersions = new List<Version> { new Version(0, 1, 0, 0), new Version(0, 1, 0, 1), new Version(0, 1, 0, 2),
                                                                   new Version(0, 1, 0, 3) };
             if (SupportedVersions.Contains(version))
@@ -35,13 +36,8 @@ namespace ScacchiPainter.Core
         }
         public static string ConvertToBase64String(string text)
         {
-            //convert the string to byte array
-            char[] theCharArray = text.ToCharArray();
-            byte[] byteArray = new byte[theCharArray.Length];
-            for (int index = 0; index < theCharArray.Length; index++)
-            {
-                byteArray[index] = (byte)theCharArray[index];
-            }
+            //convert the string to byte array (UTF-8: i caratteri oltre Latin-1 non perdono i bit alti)
+            byte[] byteArray = Encoding.UTF8.GetBytes(text);
             //convert the byte array to base64 string
             return Convert.ToBase64String(byteArray, 0, byteArray.Length);
         }
@@ -49,6 +45,14 @@ namespace ScacchiPainter.Core
         public static string ConvertFromBase64String(string text)
         {
             byte[] theByteArray = Convert.FromBase64String(text);
+            try
+            {
+                return new UTF8Encoding(false, true).GetString(theByteArray);
+            }
+            catch (ArgumentException)
+            {
+                // non è UTF-8: file scritto prima, un byte per carattere (Latin-1)
+            }
             StringBuilder sb = new StringBuilder();
             foreach (byte theByte in theByteArray)
             {
