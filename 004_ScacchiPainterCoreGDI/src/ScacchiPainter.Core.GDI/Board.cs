@@ -138,9 +138,11 @@ namespace ScacchiPainter.Core.GDI
 
             if (_margin.Visible)
             {
+                BackGround_Brush.Dispose();
                 BackGround_Brush = new SolidBrush(_margin.Color);
             }
             g.FillRectangle(BackGround_Brush, 0, 0, img.Width, img.Height);
+            BackGround_Brush.Dispose();
 
             //draw white or black cells
             Color c = _blackcellscolor;
@@ -163,6 +165,7 @@ namespace ScacchiPainter.Core.GDI
                     float xpx = (_Marginpx) + (x * CellSize.Width);
                     float ypx = (_Marginpx) + (y * CellSize.Height);
                     g.FillRectangle(BrushColor.Brush, xpx, ypx, CellSize.Width, CellSize.Height);
+                    BrushColor.Dispose();
 
 
                 }
@@ -184,23 +187,23 @@ namespace ScacchiPainter.Core.GDI
 
                 case BorderStyles.Single:
 
-                    g.DrawRectangle(new Pen(_border.Color, drawwidth), drawwidth / (float)2, drawwidth / (float)2, img.Width - drawwidth, img.Height - drawwidth);
+                    using (Pen pen = new Pen(_border.Color, drawwidth)) g.DrawRectangle(pen, drawwidth / (float)2, drawwidth / (float)2, img.Width - drawwidth, img.Height - drawwidth);
                     break;
 
                 case BorderStyles.Double:
                     float thickness = (float)drawwidth / 3;
-                    g.DrawRectangle(new Pen(_border.Color, thickness), thickness / (float)2, thickness / (float)2, img.Width - thickness, img.Height - thickness);
+                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, thickness / (float)2, thickness / (float)2, img.Width - thickness, img.Height - thickness);
                     float secondincrement = thickness * 2f;
-                    g.DrawRectangle(new Pen(_border.Color, thickness), secondincrement + thickness / (float)2, secondincrement + thickness / (float)2, img.Width - thickness - secondincrement * 2f, img.Height - thickness - secondincrement * 2f);
+                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, secondincrement + thickness / (float)2, secondincrement + thickness / (float)2, img.Width - thickness - secondincrement * 2f, img.Height - thickness - secondincrement * 2f);
 
                     break;
 
                 case BorderStyles.DoubleAsymmetric:
 
                     float thickness1 = (float)drawwidth / 4;
-                    g.DrawRectangle(new Pen(_border.Color, thickness1 * 2f), thickness1, thickness1, img.Width - thickness1 * 2f, img.Height - thickness1 * 2f);
+                    using (Pen pen = new Pen(_border.Color, thickness1 * 2f)) g.DrawRectangle(pen, thickness1, thickness1, img.Width - thickness1 * 2f, img.Height - thickness1 * 2f);
                     float secondincrement1 = (float)thickness1 * 3f;
-                    g.DrawRectangle(new Pen(_border.Color, thickness1), secondincrement1 + thickness1 / (float)2, secondincrement1 + thickness1 / (float)2, img.Width - thickness1 - secondincrement1 * 2f, img.Height - thickness1 - secondincrement1 * 2f);
+                    using (Pen pen = new Pen(_border.Color, thickness1)) g.DrawRectangle(pen, secondincrement1 + thickness1 / (float)2, secondincrement1 + thickness1 / (float)2, img.Width - thickness1 - secondincrement1 * 2f, img.Height - thickness1 - secondincrement1 * 2f);
                     break;
 
                 case BorderStyles.None:
@@ -208,6 +211,7 @@ namespace ScacchiPainter.Core.GDI
             }
 
             g.Save();
+            g.Dispose();
 
             return img;
         }
@@ -246,6 +250,7 @@ namespace ScacchiPainter.Core.GDI
 
                             //composite decorator image on cell
                             g.DrawImage(decoratorimg, xpx, ypx, CellSize.Width, CellSize.Height);
+                            decoratorimg.Dispose();
 
                         }
 
@@ -255,6 +260,7 @@ namespace ScacchiPainter.Core.GDI
                 }
 
                 g.Save();
+                g.Dispose();
             }
 
             return b;
@@ -342,10 +348,11 @@ namespace ScacchiPainter.Core.GDI
 
                 if (_selectionhilightBackground != Color.Transparent)
                 {
-                    g.FillRectangle(new SolidBrush(_selectionhilightBackground), _X, _Y, CellSize.Width, CellSize.Height);
+                    using (Brush brush = new SolidBrush(_selectionhilightBackground)) g.FillRectangle(brush, _X, _Y, CellSize.Width, CellSize.Height);
                 }
 
                 g.DrawRectangle(p, _X + (p.Width / 2), _Y + (p.Width / 2), CellSize.Width - p.Width, CellSize.Height - p.Width);
+                p.Dispose();
 
             }
 
@@ -377,6 +384,7 @@ namespace ScacchiPainter.Core.GDI
 
 
                             Image imgscaled = Utility.ScaleToFitSize(img, Cellnewsize);
+                            img.Dispose();
 
                             //rotate image
                             Image imgrotated = Utility.RotateImage(ref imgscaled, Angolo);
@@ -409,8 +417,10 @@ namespace ScacchiPainter.Core.GDI
                                     GraphicsPath pathfayattri = new GraphicsPath();
 
                                     pathfayattri.AddString(p.GetFairyAttributeShortDesc(), fa, 0, CellSize.Height * 0.3f, new RectangleF(pos, CellSize), fairylocation);
-                                    g.DrawPath(new Pen(_cellcolor, _outlineroundness), pathfayattri);
-                                    g.FillPath(new SolidBrush(sbmix), pathfayattri);
+                                    using (Pen pen = new Pen(_cellcolor, _outlineroundness)) g.DrawPath(pen, pathfayattri);
+                                    using (Brush brush = new SolidBrush(sbmix)) g.FillPath(brush, pathfayattri);
+                                    pathfayattri.Dispose();
+                                    fairylocation.Dispose();
                                 }
 
                                 //draw fairy type
@@ -423,13 +433,17 @@ namespace ScacchiPainter.Core.GDI
                                     GraphicsPath pathfayname = new GraphicsPath();
 
                                     pathfayname.AddString(p.FairyType.ToUpper(), fa, 0, CellSize.Height * 0.3f, new RectangleF(pos, CellSize), fairylocation);
-                                    g.DrawPath(new Pen(_cellcolor, _outlineroundness), pathfayname);
-                                    g.FillPath(new SolidBrush(sbmix), pathfayname);
+                                    using (Pen pen = new Pen(_cellcolor, _outlineroundness)) g.DrawPath(pen, pathfayname);
+                                    using (Brush brush = new SolidBrush(sbmix)) g.FillPath(brush, pathfayname);
+                                    pathfayname.Dispose();
+                                    fairylocation.Dispose();
 
                                 }
                             }
 
+                            f.Dispose();
                             imgscaled.Dispose();
+                            imgrotated.Dispose();
                         }
                     }
 
@@ -437,6 +451,7 @@ namespace ScacchiPainter.Core.GDI
             }
 
             g.Save();
+            g.Dispose();
 
             return b_img;
         }

@@ -182,7 +182,7 @@ namespace ScacchiPainter.Core.GDI
             //fill cell
             if (decBgColorvalue != Color.Transparent)
             {
-                g.FillRectangle(new SolidBrush(decBgColorvalue), newx, newy, newsize.Width, newsize.Height);
+                using (Brush brush = new SolidBrush(decBgColorvalue)) g.FillRectangle(brush, newx, newy, newsize.Width, newsize.Height);
             }
 
             //draw line
@@ -195,11 +195,13 @@ namespace ScacchiPainter.Core.GDI
 
                 p.DashStyle = decBorderDashStylevalue;
                 g.DrawRectangle(p, newx + (linewidth / 2), newy + (linewidth / 2), newsize.Width - linewidth, newsize.Height - linewidth);
+                p.Dispose();
 
             }
 
 
             g.Save();
+            g.Dispose();
             return b;
         }
 
