@@ -391,7 +391,7 @@ namespace ScacchiPainter.Core.GDI
 
                             float diff_xy = (CellSize.Width - imgrotated.Width) / 2;
                             float xpos = pos.X + diff_xy;
-                            float ypos = pos.Y + diff_xy;
+                            float ypos = pos.Y + (CellSize.Height - imgrotated.Height) / 2;
 
                             g.DrawImage(imgrotated, xpos, ypos, imgrotated.Width, imgrotated.Height);
 
