@@ -226,7 +226,8 @@ namespace ScacchiPainter.Core.GDI
 
         public static long getRGBValue(this Color colore)
         {
-            return (colore.R * 1000000) + (colore.G * 1000) + colore.B;
+            // perceived brightness: green weighs more than red, blue less
+            return (colore.R * 299) + (colore.G * 587) + (colore.B * 114);
         }
         public static Color ToColor(this string HtmlFormat)
         {
