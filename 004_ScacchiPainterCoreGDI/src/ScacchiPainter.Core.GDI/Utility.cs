@@ -27,6 +27,7 @@ namespace ScacchiPainter.Core.GDI
 
 
             for (; radiant < 0; radiant += (Math.PI * 2)) { }
+            for (; radiant >= (Math.PI * 2); radiant -= (Math.PI * 2)) { }
 
 
             double WidthRotate = 0;
