@@ -95,7 +95,7 @@ namespace ScacchiPainter.Printing
                 var infopezzi = "";
                 var lastAtt = PieceAttributes.None;
                 var lastTipo = "";
-                var qpezzi = from c in p.Pieces where (!string.IsNullOrEmpty(c.FairyType) || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute orderby c.FairyType select c;
+                var qpezzi = from c in p.Pieces where (!string.IsNullOrEmpty(c.FairyType) || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute, c.FairyType select c;
                 foreach (var fpc in qpezzi)
                 {
                     if (fpc.FairyAttribute != PieceAttributes.None)
