@@ -106,7 +106,7 @@ namespace ScacchiPainter.Printing
                     } 
                     if (!string.IsNullOrEmpty(fpc.FairyType))
                     {
-                        if (lastTipo != fpc.FairyType)
+                        if (lastTipo != fpc.FairyType || lastAtt != fpc.FairyAttribute)
                         {
                             var f =
                                 FairyPieces.Instance.Lista.Where(a => a.Codice == fpc.FairyType).SingleOrDefault();
