@@ -85,6 +85,7 @@ namespace ScacchiPainter.Printing
                     }
                 nRow[DtColumns.Gemelli] = strgemelli;
                 nRow[DtColumns.Diagramma] = ScacchiPainter.Core.GDI.Utility.imageToByteArray(immagine, ImageFormat.Jpeg);
+                immagine.Dispose();
                 var condizioni = "";
                 foreach (var c in p.Conditions)
                 {
