@@ -20,6 +20,14 @@ namespace ScacchiPainter.Tests
     {
         private static readonly string Programma = Path.Combine(Radice(), "002_ScacchiPainter");
 
+        static PrintingTests()
+        {
+            // Pdf apre l'anteprima con evince, che qui manca, e mostra ogni errore in un messaggio: al suo posto /bin/true
+            string visore = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Esegui("ln", "-s /bin/true " + Path.Combine(visore, "evince"));
+            Environment.SetEnvironmentVariable("PATH", visore + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
+
         private static string Radice()
         {
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PrintingTests).Assembly.Location));

@@ -133,8 +133,9 @@ namespace ScacchiPainter.Printing
                 prt.RenderPDF(preview);
                 StartPreview(preview);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 
