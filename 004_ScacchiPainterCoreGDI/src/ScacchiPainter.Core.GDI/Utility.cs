@@ -27,6 +27,7 @@ namespace ScacchiPainter.Core.GDI
 
 
             for (; radiant < 0; radiant += (Math.PI * 2)) { }
+            for (; radiant >= (Math.PI * 2); radiant -= (Math.PI * 2)) { }
 
 
             double WidthRotate = 0;
@@ -182,7 +183,7 @@ namespace ScacchiPainter.Core.GDI
             //fill cell
             if (decBgColorvalue != Color.Transparent)
             {
-                g.FillRectangle(new SolidBrush(decBgColorvalue), newx, newy, newsize.Width, newsize.Height);
+                using (Brush brush = new SolidBrush(decBgColorvalue)) g.FillRectangle(brush, newx, newy, newsize.Width, newsize.Height);
             }
 
             //draw line
@@ -195,11 +196,13 @@ namespace ScacchiPainter.Core.GDI
 
                 p.DashStyle = decBorderDashStylevalue;
                 g.DrawRectangle(p, newx + (linewidth / 2), newy + (linewidth / 2), newsize.Width - linewidth, newsize.Height - linewidth);
+                p.Dispose();
 
             }
 
 
             g.Save();
+            g.Dispose();
             return b;
         }
 
@@ -224,7 +227,8 @@ namespace ScacchiPainter.Core.GDI
 
         public static long getRGBValue(this Color colore)
         {
-            return (colore.R * 1000000) + (colore.G * 1000) + colore.B;
+            // perceived brightness: green weighs more than red, blue less
+            return (colore.R * 299) + (colore.G * 587) + (colore.B * 114);
         }
         public static Color ToColor(this string HtmlFormat)
         {

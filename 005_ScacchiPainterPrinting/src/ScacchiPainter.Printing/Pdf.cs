@@ -85,6 +85,7 @@ namespace ScacchiPainter.Printing
                     }
                 nRow[DtColumns.Gemelli] = strgemelli;
                 nRow[DtColumns.Diagramma] = ScacchiPainter.Core.GDI.Utility.imageToByteArray(immagine, ImageFormat.Jpeg);
+                immagine.Dispose();
                 var condizioni = "";
                 foreach (var c in p.Conditions)
                 {
@@ -95,7 +96,7 @@ namespace ScacchiPainter.Printing
                 var infopezzi = "";
                 var lastAtt = PieceAttributes.None;
                 var lastTipo = "";
-                var qpezzi = from c in p.Pieces where (!string.IsNullOrEmpty(c.FairyType) || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute orderby c.FairyType select c;
+                var qpezzi = from c in p.Pieces where (!string.IsNullOrEmpty(c.FairyType) || c.FairyAttribute != PieceAttributes.None) orderby c.FairyAttribute, c.FairyType select c;
                 foreach (var fpc in qpezzi)
                 {
                     if (fpc.FairyAttribute != PieceAttributes.None)
@@ -106,7 +107,7 @@ namespace ScacchiPainter.Printing
                     } 
                     if (!string.IsNullOrEmpty(fpc.FairyType))
                     {
-                        if (lastTipo != fpc.FairyType)
+                        if (lastTipo != fpc.FairyType || lastAtt != fpc.FairyAttribute)
                         {
                             var f =
                                 FairyPieces.Instance.Lista.Where(a => a.Codice == fpc.FairyType).SingleOrDefault();
@@ -132,8 +133,9 @@ namespace ScacchiPainter.Printing
                 prt.RenderPDF(preview);
                 StartPreview(preview);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 
