@@ -124,6 +124,31 @@ namespace ScacchiPainter.Tests
         }
 
         [Fact]
+        public void ConfigDialogWithAnEmptyLetterBoxKeepsTwelveLetters()
+        {
+            var settings = Settings;
+            var notation = (string)settings["PiecesNotation"];
+            try
+            {
+                using (var form = Open(NewFile(Fen1)))
+                {
+                    WhenOpens("FrmConfig", d =>
+                    {
+                        Get<TextBox>(d, "txtWQ").Text = "";
+                        Get<Button>(d, "btnSave").PerformClick();
+                    });
+                    Item(form, "configurationToolStripMenuItem").PerformClick();
+                }
+                Assert.Equal(notation, settings["PiecesNotation"]);
+            }
+            finally
+            {
+                settings["PiecesNotation"] = notation;
+                settings.Save();
+            }
+        }
+
+        [Fact]
         public void SaveAsReplacingOnePositionKeepsTheOthers()
         {
             var target = NewFile(Fen1, Fen2, Fen3);

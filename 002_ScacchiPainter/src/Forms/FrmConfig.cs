@@ -115,7 +115,8 @@ namespace ScacchiPainter
             Settings.Default.Board_BorderColor = btnBorderColor.BackColor;
 
             Settings.Default.ShortNotation = chkShortNotation.Checked;
-            Settings.Default.PiecesNotation = txtWK.Text + txtWQ.Text + txtWR.Text + txtWB.Text + txtWS.Text + txtWP.Text + txtBK.Text + txtBQ.Text + txtBR.Text + txtBB.Text + txtBS.Text + txtBP.Text;
+            string notazione = txtWK.Text + txtWQ.Text + txtWR.Text + txtWB.Text + txtWS.Text + txtWP.Text + txtBK.Text + txtBQ.Text + txtBR.Text + txtBB.Text + txtBS.Text + txtBP.Text;
+            if (notazione.Length == 12) Settings.Default.PiecesNotation = notazione;
             Settings.Default.ShowFairyesInfoInBoard = chkFairyInfo.Checked;
             Settings.Default.PieceIconSize = (string)cmbIconSize.SelectedItem;
 
