@@ -378,6 +378,7 @@ namespace ScacchiPainter
                         {
                             pb.DoDragDrop(p, DragDropEffects.Move);
                         }
+                        _dragmovestartingcell = null;
                     }
                 }
             }
