@@ -118,9 +118,17 @@ namespace ScacchiPainter.Tests
                 Assert.EndsWith("*", form.Text);
                 Item(form, "saveToolStripMenuItem").PerformClick(); // il file esiste: nessun dialogo
                 Assert.DoesNotContain("*", form.Text);
-            }
+                Assert.Equal("R7/8/8/8/K6k/8/8/8", new DatabasePositions(file)[0].GetNotation(NotationTypes.AccademiaDelProblema));
 
-            Assert.Equal("R7/8/8/8/K6k/8/8/8", new DatabasePositions(file)[0].GetNotation(NotationTypes.AccademiaDelProblema));
+                // il file è aperto da un altro: il salvataggio fallisce e la modifica resta da salvare
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Item(form, "btnRotateCW").PerformClick();
+                    WhenOpens("MessageBoxForm", d => d.Close());
+                    Item(form, "saveToolStripMenuItem").PerformClick();
+                }
+                Assert.EndsWith("*", form.Text);
+            }
         }
 
         [Fact]

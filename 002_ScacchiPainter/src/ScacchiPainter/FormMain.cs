@@ -515,6 +515,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
@@ -527,6 +528,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
@@ -539,6 +541,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
