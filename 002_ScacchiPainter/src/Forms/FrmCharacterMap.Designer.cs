@@ -10,6 +10,10 @@ namespace ScacchiPainter.Fonts
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                grdChars.DefaultCellStyle.Font.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -108,6 +108,11 @@ namespace ScacchiPainter
 
 		private void CaricaPezzi()
 		{
+			for (int i = flwImages.Controls.Count - 1; i >= 0; i--)
+			{
+				((PictureBox)flwImages.Controls[i]).Image.Dispose();
+				flwImages.Controls[i].Dispose();
+			}
 			flwImages.Controls.Clear();
 
 			string cartellaimg = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.IO.Path.DirectorySeparatorChar + @"piecelooks" + System.IO.Path.DirectorySeparatorChar + Settings.Default.PieceLook;
@@ -793,6 +798,7 @@ namespace ScacchiPainter
 					tmpi++;
 				}
 			}
+			f.Dispose();
 		}
 
 		private void toolStripButtonPrevious_Click(object sender, EventArgs e)

@@ -287,7 +287,7 @@ namespace ScacchiPainter
 	                    var cli = new System.Net.WebClient();
 	                    cli.DownloadDataCompleted += delegate(object sen, System.Net.DownloadDataCompletedEventArgs data)
 	                                                     {
-                                                             if (data.Error != null) return;
+                                                             if (data.Error != null) { cli.Dispose(); return; }
                                                              try
                                                              {
                                                                  var allTextContent = Encoding.UTF8.GetString(data.Result);

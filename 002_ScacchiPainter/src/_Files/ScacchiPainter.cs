@@ -334,6 +334,7 @@ namespace ScacchiPainter
                 ReloadBoardSettings();
                 PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
             }
+            frm.Dispose();
         }
 
         private void whiteToolStripMenuItem_Click(object sender, EventArgs e)

@@ -115,7 +115,9 @@ namespace ScacchiPainter.dialogs
         private void Apply()
         {
             var img = ScacchiPainter.Core.GDI.Utility.GetCellDecoratorImage(new Size(picCell.Width, picCell.Height), _Decorators);
+            var vecchia = picCell.Image;
             picCell.Image = img;
+            vecchia?.Dispose();
             picCell.SizeMode = PictureBoxSizeMode.Zoom;
         }
 

@@ -164,15 +164,17 @@ namespace ScacchiPainter
 
             if (Settings.Default.PreSolveEditNotation)
             {
-                var edt = new PreSolveEditNotation();
-                edt.SetTextNotation(testonotazione);
-
-                if (edt.ShowDialog() == DialogResult.Cancel)
+                using (var edt = new PreSolveEditNotation())
                 {
-                    return;
-                }
+                    edt.SetTextNotation(testonotazione);
 
-                testonotazione = edt.GetTextNotation();
+                    if (edt.ShowDialog() == DialogResult.Cancel)
+                    {
+                        return;
+                    }
+
+                    testonotazione = edt.GetTextNotation();
+                }
             }
             _myPopeye = new PopeyeInterface(punto, testonotazione, "");
             _myPopeye.DataReceived += MyPopeye_DataReceived;
