@@ -805,7 +805,7 @@ namespace ScacchiPainter
 		{
 			if (RequestSave() == DialogResult.OK)
 			{
-				int jump = Convert.ToInt32(txtPosition.Text) - 1;
+				int jump = (int.TryParse(txtPosition.Text, out int posizione) ? posizione : _currentPositionIndex + 1) - 1;
 				if (jump <= 0) jump = 1;
 				JumpToPosition(jump);
 			}
@@ -815,7 +815,7 @@ namespace ScacchiPainter
 		{
 			if (RequestSave() == DialogResult.OK)
 			{
-				int jump = Convert.ToInt32(txtPosition.Text) + 1;
+				int jump = (int.TryParse(txtPosition.Text, out int posizione) ? posizione : _currentPositionIndex + 1) + 1;
 				if (jump > _myDbPositions.Count) jump = _myDbPositions.Count;
 				JumpToPosition(jump);
 			}

@@ -277,9 +277,9 @@ namespace ScacchiPainter
             {
                 e.KeyChar = new char();
             }
-            if (e.KeyChar == (char)13 & txtPosition.Text.Length > 0)
+            if (e.KeyChar == (char)13 & int.TryParse(txtPosition.Text, out int posizione))
             {
-                JumpToPosition(Convert.ToInt32(txtPosition.Text));
+                JumpToPosition(posizione);
             }
         }
         #endregion
