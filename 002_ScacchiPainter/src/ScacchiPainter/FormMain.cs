@@ -270,6 +270,7 @@ namespace ScacchiPainter
 				{
 					_currentFileName = GlobalResource.NoName;
 					AddNewPosition(true);
+					SetTitle();
 				}
 			}
 			_isinteractive = true;
@@ -870,8 +871,8 @@ namespace ScacchiPainter
 				int d = lstComposers.SelectedIndex;
 				lstComposers.Items.RemoveAt(d);
 				_workingPosition.Composers.RemoveAt(d);
+				HasChanged = true;
 			}
-			HasChanged = true;
 		}
 
 		#region Move Up/Down
