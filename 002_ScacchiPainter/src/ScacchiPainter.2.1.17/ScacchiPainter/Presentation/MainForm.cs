@@ -222,7 +222,7 @@ namespace ScacchiPainter
             if (cause == Core.PopeyeInterface.StopCause.UserCancel)
             {
                 var s = txtSolution.TextLength;
-                txtSolution.Text += GlobalResource.ResourceManager.GetString("UserCancelEngine");
+                txtSolution.AppendText(GlobalResource.ResourceManager.GetString("UserCancelEngine"));
                 txtSolution.Select(s, txtSolution.TextLength);
                 txtSolution.SelectionFont = new Font(txtSolution.Font, FontStyle.Italic);
                 txtSolution.Select(txtSolution.TextLength, txtSolution.TextLength);
