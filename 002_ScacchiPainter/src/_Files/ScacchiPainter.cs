@@ -477,10 +477,10 @@ namespace ScacchiPainter
                 lblDetails.Text = string.Format("{0} {1}", cella.ToShortString().ToUpper(), fairy);
             }
 
-            if (e.Data.GetDataPresent(typeof(PictureBox)))
+            var pic = e.Data.GetDataPresent(typeof(Piece)) ? GetPictureboxForPiece((Piece)e.Data.GetData(typeof(Piece))) : null;
+            if (pic != null)
             {
                 _myCursor.Visible = true;
-                var pic = (PictureBox)e.Data.GetData(typeof(PictureBox));
 
                 puntopictureboard = PictureBoard.PointToClient(new Point(e.X - 15, e.Y - 15));
                 _myCursor.Location = puntopictureboard;
