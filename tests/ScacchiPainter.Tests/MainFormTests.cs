@@ -272,6 +272,18 @@ namespace ScacchiPainter.Tests
 
                 Assert.Equal(Fen3, Item(form, "lblFEN").Text);
                 Assert.Equal("3", Item(form, "txtPosition").Text);
+
+                // con una modifica non salvata la scelta chiede prima di salvare: annullata, la posizione resta
+                Item(form, "btnRotateCW").PerformClick();
+                WhenOpens("FrmListOfProblems", d =>
+                {
+                    Get<ListView>(d, "lstPositions").Items[0].Selected = true;
+                    Get<Button>(d, "btnOk").PerformClick();
+                });
+                WhenOpens("MessageBoxForm", d => d.Close());
+                Item(form, "btnDatabase").PerformClick();
+                Assert.Equal("3", Item(form, "txtPosition").Text);
+                Assert.EndsWith("*", form.Text);
             }
         }
 

@@ -785,7 +785,7 @@ namespace ScacchiPainter
 			var f = new FrmListOfProblems(_myDbPositions, _myBoard);
 			f.ShowDialog();
 
-			if (f.SelectedNotation != "")
+			if (f.SelectedNotation != "" && RequestSave() == DialogResult.OK)
 			{
 				int tmpi = 0;
 				foreach (PositionInfo pos in _myDbPositions)

@@ -277,7 +277,7 @@ namespace ScacchiPainter
             {
                 e.KeyChar = new char();
             }
-            if (e.KeyChar == (char)13 & int.TryParse(txtPosition.Text, out int posizione))
+            if (e.KeyChar == (char)13 & int.TryParse(txtPosition.Text, out int posizione) && RequestSave() == DialogResult.OK)
             {
                 JumpToPosition(posizione);
             }
