@@ -118,9 +118,42 @@ namespace ScacchiPainter.Tests
                 Assert.EndsWith("*", form.Text);
                 Item(form, "saveToolStripMenuItem").PerformClick(); // il file esiste: nessun dialogo
                 Assert.DoesNotContain("*", form.Text);
-            }
+                Assert.Equal("R7/8/8/8/K6k/8/8/8", new DatabasePositions(file)[0].GetNotation(NotationTypes.AccademiaDelProblema));
 
-            Assert.Equal("R7/8/8/8/K6k/8/8/8", new DatabasePositions(file)[0].GetNotation(NotationTypes.AccademiaDelProblema));
+                // il file è aperto da un altro: il salvataggio fallisce e la modifica resta da salvare
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Item(form, "btnRotateCW").PerformClick();
+                    WhenOpens("MessageBoxForm", d => d.Close());
+                    Item(form, "saveToolStripMenuItem").PerformClick();
+                }
+                Assert.EndsWith("*", form.Text);
+            }
+        }
+
+        [Fact]
+        public void ConfigDialogWithAnEmptyLetterBoxKeepsTwelveLetters()
+        {
+            var settings = Settings;
+            var notation = (string)settings["PiecesNotation"];
+            try
+            {
+                using (var form = Open(NewFile(Fen1)))
+                {
+                    WhenOpens("FrmConfig", d =>
+                    {
+                        Get<TextBox>(d, "txtWQ").Text = "";
+                        Get<Button>(d, "btnSave").PerformClick();
+                    });
+                    Item(form, "configurationToolStripMenuItem").PerformClick();
+                }
+                Assert.Equal(notation, settings["PiecesNotation"]);
+            }
+            finally
+            {
+                settings["PiecesNotation"] = notation;
+                settings.Save();
+            }
         }
 
         [Fact]
@@ -239,6 +272,18 @@ namespace ScacchiPainter.Tests
 
                 Assert.Equal(Fen3, Item(form, "lblFEN").Text);
                 Assert.Equal("3", Item(form, "txtPosition").Text);
+
+                // con una modifica non salvata la scelta chiede prima di salvare: annullata, la posizione resta
+                Item(form, "btnRotateCW").PerformClick();
+                WhenOpens("FrmListOfProblems", d =>
+                {
+                    Get<ListView>(d, "lstPositions").Items[0].Selected = true;
+                    Get<Button>(d, "btnOk").PerformClick();
+                });
+                WhenOpens("MessageBoxForm", d => d.Close());
+                Item(form, "btnDatabase").PerformClick();
+                Assert.Equal("3", Item(form, "txtPosition").Text);
+                Assert.EndsWith("*", form.Text);
             }
         }
 

@@ -108,6 +108,11 @@ namespace ScacchiPainter
 
 		private void CaricaPezzi()
 		{
+			for (int i = flwImages.Controls.Count - 1; i >= 0; i--)
+			{
+				((PictureBox)flwImages.Controls[i]).Image.Dispose();
+				flwImages.Controls[i].Dispose();
+			}
 			flwImages.Controls.Clear();
 
 			string cartellaimg = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + System.IO.Path.DirectorySeparatorChar + @"piecelooks" + System.IO.Path.DirectorySeparatorChar + Settings.Default.PieceLook;
@@ -265,6 +270,7 @@ namespace ScacchiPainter
 				{
 					_currentFileName = GlobalResource.NoName;
 					AddNewPosition(true);
+					SetTitle();
 				}
 			}
 			_isinteractive = true;
@@ -515,6 +521,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
@@ -527,6 +534,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
@@ -539,6 +547,7 @@ namespace ScacchiPainter
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.ToString());
+					return;
 				}
 			}
 
@@ -776,7 +785,7 @@ namespace ScacchiPainter
 			var f = new FrmListOfProblems(_myDbPositions, _myBoard);
 			f.ShowDialog();
 
-			if (f.SelectedNotation != "")
+			if (f.SelectedNotation != "" && RequestSave() == DialogResult.OK)
 			{
 				int tmpi = 0;
 				foreach (PositionInfo pos in _myDbPositions)
@@ -790,13 +799,14 @@ namespace ScacchiPainter
 					tmpi++;
 				}
 			}
+			f.Dispose();
 		}
 
 		private void toolStripButtonPrevious_Click(object sender, EventArgs e)
 		{
 			if (RequestSave() == DialogResult.OK)
 			{
-				int jump = Convert.ToInt32(txtPosition.Text) - 1;
+				int jump = (int.TryParse(txtPosition.Text, out int posizione) ? posizione : _currentPositionIndex + 1) - 1;
 				if (jump <= 0) jump = 1;
 				JumpToPosition(jump);
 			}
@@ -806,7 +816,7 @@ namespace ScacchiPainter
 		{
 			if (RequestSave() == DialogResult.OK)
 			{
-				int jump = Convert.ToInt32(txtPosition.Text) + 1;
+				int jump = (int.TryParse(txtPosition.Text, out int posizione) ? posizione : _currentPositionIndex + 1) + 1;
 				if (jump > _myDbPositions.Count) jump = _myDbPositions.Count;
 				JumpToPosition(jump);
 			}
@@ -861,8 +871,8 @@ namespace ScacchiPainter
 				int d = lstComposers.SelectedIndex;
 				lstComposers.Items.RemoveAt(d);
 				_workingPosition.Composers.RemoveAt(d);
+				HasChanged = true;
 			}
-			HasChanged = true;
 		}
 
 		#region Move Up/Down

@@ -277,9 +277,9 @@ namespace ScacchiPainter
             {
                 e.KeyChar = new char();
             }
-            if (e.KeyChar == (char)13 & txtPosition.Text.Length > 0)
+            if (e.KeyChar == (char)13 & int.TryParse(txtPosition.Text, out int posizione) && RequestSave() == DialogResult.OK)
             {
-                JumpToPosition(Convert.ToInt32(txtPosition.Text));
+                JumpToPosition(posizione);
             }
         }
         #endregion
@@ -334,6 +334,7 @@ namespace ScacchiPainter
                 ReloadBoardSettings();
                 PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
             }
+            frm.Dispose();
         }
 
         private void whiteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -378,6 +379,7 @@ namespace ScacchiPainter
                         {
                             pb.DoDragDrop(p, DragDropEffects.Move);
                         }
+                        _dragmovestartingcell = null;
                     }
                 }
             }
@@ -475,10 +477,10 @@ namespace ScacchiPainter
                 lblDetails.Text = string.Format("{0} {1}", cella.ToShortString().ToUpper(), fairy);
             }
 
-            if (e.Data.GetDataPresent(typeof(PictureBox)))
+            var pic = e.Data.GetDataPresent(typeof(Piece)) ? GetPictureboxForPiece((Piece)e.Data.GetData(typeof(Piece))) : null;
+            if (pic != null)
             {
                 _myCursor.Visible = true;
-                var pic = (PictureBox)e.Data.GetData(typeof(PictureBox));
 
                 puntopictureboard = PictureBoard.PointToClient(new Point(e.X - 15, e.Y - 15));
                 _myCursor.Location = puntopictureboard;
