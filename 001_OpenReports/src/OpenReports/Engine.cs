@@ -109,16 +109,18 @@ namespace OpenReports
 				throw new Exception("Print Failed: Parametri non corrispondenti al documento.");
 			}
 			
-			foreach (string path in _fontPaths)
-			{
-				_registerFonts(path);
-			}
-			
 			if (stream != Stream.Null)
 			{
-				//il totale delle pagine si sa solo a stampa finita: lo conto prima con una stampa che non scrive nulla
+				//il totale delle pagine si sa solo a stampa finita: lo conto prima con una stampa che non scrive nulla (e registra i font)
 				RenderPDF(Stream.Null);
 				_totalPages = _currentPage;
+			}
+			else
+			{
+				foreach (string path in _fontPaths)
+				{
+					_registerFonts(path);
+				}
 			}
 			
 			float currentHeight = 0;
