@@ -33,8 +33,7 @@ namespace ScacchiPainter
 					File.Copy("FairyDb.xml", targetPath);
 				}
 				
-				var sep1 = Path.DirectorySeparatorChar;
-				Settings.Default.PathOfFairyDB = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + sep1 + "FairyDB.xml";
+				Settings.Default.PathOfFairyDB = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + sep + "FairyDB.xml";
 				
 				SettingManager.SalvaImpostazioni();
 			}
