@@ -157,23 +157,22 @@ namespace ScacchiPainter.dialogs
         {
             if (_Decorators == null)
                 return;
-            var ds = dashStyle;
             var d = _Decorators.Where(x => x.Type == DecoratorType.BorderStyle).FirstOrDefault();
-            if (d == null && ds != Graph.DashStyle.Solid)
+            if (d == null && dashStyle != Graph.DashStyle.Solid)
             {
                 d = new CellDecorator();
                 d.Column = _cella.Location.Column;
                 d.Traverse = _cella.Location.Traverse;
                 d.Type = DecoratorType.BorderStyle;
-                d.Value = Enum.GetName(typeof(Graph.DashStyle), ds);
+                d.Value = Enum.GetName(typeof(Graph.DashStyle), dashStyle);
                 _Decorators.Add(d);
             }
-            if (d != null && ds == Graph.DashStyle.Solid)
+            if (d != null && dashStyle == Graph.DashStyle.Solid)
             {
                 _Decorators.Remove(d);
             }
             else if (d != null)
-                d.Value = Enum.GetName(typeof(Graph.DashStyle), ds);
+                d.Value = Enum.GetName(typeof(Graph.DashStyle), dashStyle);
             Apply();
         }
 
