@@ -25,9 +25,9 @@ namespace ScacchiPainter
 				Settings.Default.IsFirstExecution = false;
 				SettingManager.SalvaImpostazioni();
 
-				var docAdminFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+				var localAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 				var sep = Path.DirectorySeparatorChar;
-				var targetPath = docAdminFolder + sep + "FairyDB.xml";
+				var targetPath = localAppDataFolder + sep + "FairyDB.xml";
 				if (!File.Exists(targetPath) && File.Exists("FairyDb.xml"))
 				{
 					File.Copy("FairyDb.xml", targetPath);
