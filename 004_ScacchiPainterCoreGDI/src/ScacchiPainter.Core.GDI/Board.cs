@@ -181,29 +181,29 @@ namespace ScacchiPainter.Core.GDI
 
             //draw a border above
             //in percentage on entire img
-            float drawwidth = _size.Width / 100f * (float)_border.Width;
+            float drawwidth = _size.Width / 100f * _border.Width;
             switch (_border.Style)
             {
 
                 case BorderStyles.Single:
 
-                    using (Pen pen = new Pen(_border.Color, drawwidth)) g.DrawRectangle(pen, drawwidth / (float)2, drawwidth / (float)2, img.Width - drawwidth, img.Height - drawwidth);
+                    using (Pen pen = new Pen(_border.Color, drawwidth)) g.DrawRectangle(pen, drawwidth / 2f, drawwidth / 2f, img.Width - drawwidth, img.Height - drawwidth);
                     break;
 
                 case BorderStyles.Double:
-                    float thickness = (float)drawwidth / 3;
-                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, thickness / (float)2, thickness / (float)2, img.Width - thickness, img.Height - thickness);
+                    float thickness = drawwidth / 3;
+                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, thickness / 2f, thickness / 2f, img.Width - thickness, img.Height - thickness);
                     float secondincrement = thickness * 2f;
-                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, secondincrement + thickness / (float)2, secondincrement + thickness / (float)2, img.Width - thickness - secondincrement * 2f, img.Height - thickness - secondincrement * 2f);
+                    using (Pen pen = new Pen(_border.Color, thickness)) g.DrawRectangle(pen, secondincrement + thickness / 2f, secondincrement + thickness / 2f, img.Width - thickness - secondincrement * 2f, img.Height - thickness - secondincrement * 2f);
 
                     break;
 
                 case BorderStyles.DoubleAsymmetric:
 
-                    float thickness1 = (float)drawwidth / 4;
+                    float thickness1 = drawwidth / 4;
                     using (Pen pen = new Pen(_border.Color, thickness1 * 2f)) g.DrawRectangle(pen, thickness1, thickness1, img.Width - thickness1 * 2f, img.Height - thickness1 * 2f);
-                    float secondincrement1 = (float)thickness1 * 3f;
-                    using (Pen pen = new Pen(_border.Color, thickness1)) g.DrawRectangle(pen, secondincrement1 + thickness1 / (float)2, secondincrement1 + thickness1 / (float)2, img.Width - thickness1 - secondincrement1 * 2f, img.Height - thickness1 - secondincrement1 * 2f);
+                    float secondincrement1 = thickness1 * 3f;
+                    using (Pen pen = new Pen(_border.Color, thickness1)) g.DrawRectangle(pen, secondincrement1 + thickness1 / 2f, secondincrement1 + thickness1 / 2f, img.Width - thickness1 - secondincrement1 * 2f, img.Height - thickness1 - secondincrement1 * 2f);
                     break;
 
                 case BorderStyles.None:
@@ -290,12 +290,12 @@ namespace ScacchiPainter.Core.GDI
 
             if (_margin.Visible)
             {
-                Margin_width = _size.Width / 100f * (float)_margin.Thick;
+                Margin_width = _size.Width / 100f * _margin.Thick;
             }
 
             if (_border.Style != BorderStyles.None)
             {
-                border_width = _size.Width / 100f * (float)_border.Width;
+                border_width = _size.Width / 100f * _border.Width;
             }
 
 
