@@ -159,13 +159,13 @@ namespace ScacchiPainter.Core.GDI
                     {
                         c = _blackcellscolor;
                     }
-                    Pen BrushColor = new Pen(c);
-                    BrushColor.Width = 1;
+                    Pen cellPen = new Pen(c);
+                    cellPen.Width = 1;
 
                     float xpx = (_Marginpx) + (x * CellSize.Width);
                     float ypx = (_Marginpx) + (y * CellSize.Height);
-                    g.FillRectangle(BrushColor.Brush, xpx, ypx, CellSize.Width, CellSize.Height);
-                    BrushColor.Dispose();
+                    g.FillRectangle(cellPen.Brush, xpx, ypx, CellSize.Width, CellSize.Height);
+                    cellPen.Dispose();
 
 
                 }
@@ -242,11 +242,11 @@ namespace ScacchiPainter.Core.GDI
                         float xpx = (_Marginpx) + (x * CellSize.Width);
                         float ypx = (_Marginpx) + (y * CellSize.Height);
 
-                        var decorator = decorators.Where(d => d.Column == col && d.Traverse == row).ToList();
-                        if (decorator != null)
+                        var cellDecorators = decorators.Where(d => d.Column == col && d.Traverse == row).ToList();
+                        if (cellDecorators != null)
                         {
                             //get decorator(s) image
-                            Image decoratorimg = Utility.GetCellDecoratorImage(new Size(Convert.ToInt32(CellSize.Width), Convert.ToInt32(CellSize.Height)), decorator);
+                            Image decoratorimg = Utility.GetCellDecoratorImage(new Size(Convert.ToInt32(CellSize.Width), Convert.ToInt32(CellSize.Height)), cellDecorators);
 
                             //composite decorator image on cell
                             g.DrawImage(decoratorimg, xpx, ypx, CellSize.Width, CellSize.Height);
@@ -396,14 +396,14 @@ namespace ScacchiPainter.Core.GDI
                             g.DrawImage(imgrotated, xpos, ypos, imgrotated.Width, imgrotated.Height);
 
 
-                            Color _cellcolor = (getCellColor(p.Location) == CellColors.Black ? _blackcellscolor : _whitecellscolor);
+                            Color cellColor = (getCellColor(p.Location) == CellColors.Black ? _blackcellscolor : _whitecellscolor);
 
                             Font f = new Font("Sans", CellSize.Height * 0.3f, FontStyle.Bold, GraphicsUnit.Pixel);
-                            Color sbmix = Utility.getColorForGoodRead(_cellcolor, Color.Black, Color.White);
+                            Color textColor = Utility.getColorForGoodRead(cellColor, Color.Black, Color.White);
 
                             FontFamily fa = f.FontFamily;
 
-                            float _outlineroundness = CellSize.Height * 0.05f;
+                            float outlineWidth = CellSize.Height * 0.05f;
 
                             if (_showFairyInfos)
                             {
@@ -417,8 +417,8 @@ namespace ScacchiPainter.Core.GDI
                                     GraphicsPath pathfayattri = new GraphicsPath();
 
                                     pathfayattri.AddString(p.GetFairyAttributeShortDesc(), fa, 0, CellSize.Height * 0.3f, new RectangleF(pos, CellSize), fairylocation);
-                                    using (Pen pen = new Pen(_cellcolor, _outlineroundness)) g.DrawPath(pen, pathfayattri);
-                                    using (Brush brush = new SolidBrush(sbmix)) g.FillPath(brush, pathfayattri);
+                                    using (Pen pen = new Pen(cellColor, outlineWidth)) g.DrawPath(pen, pathfayattri);
+                                    using (Brush brush = new SolidBrush(textColor)) g.FillPath(brush, pathfayattri);
                                     pathfayattri.Dispose();
                                     fairylocation.Dispose();
                                 }
@@ -433,8 +433,8 @@ namespace ScacchiPainter.Core.GDI
                                     GraphicsPath pathfayname = new GraphicsPath();
 
                                     pathfayname.AddString(p.FairyType.ToUpper(), fa, 0, CellSize.Height * 0.3f, new RectangleF(pos, CellSize), fairylocation);
-                                    using (Pen pen = new Pen(_cellcolor, _outlineroundness)) g.DrawPath(pen, pathfayname);
-                                    using (Brush brush = new SolidBrush(sbmix)) g.FillPath(brush, pathfayname);
+                                    using (Pen pen = new Pen(cellColor, outlineWidth)) g.DrawPath(pen, pathfayname);
+                                    using (Brush brush = new SolidBrush(textColor)) g.FillPath(brush, pathfayname);
                                     pathfayname.Dispose();
                                     fairylocation.Dispose();
 
