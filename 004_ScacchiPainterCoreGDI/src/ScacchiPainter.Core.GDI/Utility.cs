@@ -30,7 +30,7 @@ namespace ScacchiPainter.Core.GDI
             for (; radiant >= (Math.PI * 2); radiant -= (Math.PI * 2)) { }
 
 
-            double WidthRotate = 0;
+            double rotatedHeight = 0;
             int W1 = 0;
             int H1 = 0;
 
@@ -57,11 +57,11 @@ namespace ScacchiPainter.Core.GDI
 
             }
 
-            var b = H11 + W12;
+            var rotatedWidth = H11 + W12;
 
-            WidthRotate = W11 + H12;
-            W1 = Convert.ToInt32(Math.Ceiling(b));
-            H1 = Convert.ToInt32(Math.Ceiling(WidthRotate));
+            rotatedHeight = W11 + H12;
+            W1 = Convert.ToInt32(Math.Ceiling(rotatedWidth));
+            H1 = Convert.ToInt32(Math.Ceiling(rotatedHeight));
 
 
             Image tempImg = new Bitmap(W1, H1);
