@@ -74,9 +74,8 @@ namespace ScacchiPainter.Printing
                 nRow[DtColumns.Source] = p.Source;
                 nRow[DtColumns.Data] = p.Date;
                 nRow[DtColumns.PrizeDesc] = p.GetCompletePrizeDescription();
-                nRow[DtColumns.Tipo] = p.ProblemInfo.GetShortDesc() + " " + (p.ProblemInfo).Moves;
-                var contapezzi = "(" + p.WhitePiecesCount + "+" + p.BlackPiecesCount + ")";
-                nRow[DtColumns.Pezzi] = contapezzi;
+                nRow[DtColumns.Tipo] = p.ProblemInfo.GetShortDesc() + " " + p.ProblemInfo.Moves;
+                nRow[DtColumns.Pezzi] = "(" + p.WhitePiecesCount + "+" + p.BlackPiecesCount + ")";
                 var strgemelli = "";
                 if (p.Twins != null)
                     foreach (var c in p.Twins)
@@ -141,8 +140,7 @@ namespace ScacchiPainter.Printing
 
         private static void StartPreview(string filename)
         {
-            var platform = Environment.OSVersion.Platform;
-            switch (platform)
+            switch (Environment.OSVersion.Platform)
             {
                 case PlatformID.WinCE:
                     break;
