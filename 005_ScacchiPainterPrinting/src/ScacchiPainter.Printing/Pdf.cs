@@ -147,33 +147,33 @@ namespace ScacchiPainter.Printing
                 case PlatformID.MacOSX:
                     break;
                 case PlatformID.Unix:
-                    var p2 = new Process();
-                    p2.StartInfo.FileName = "evince";
-                    p2.StartInfo.Arguments = filename;
-                    p2.StartInfo.UseShellExecute = false;
-                    p2.Start();
+                    var evince = new Process();
+                    evince.StartInfo.FileName = "evince";
+                    evince.StartInfo.Arguments = filename;
+                    evince.StartInfo.UseShellExecute = false;
+                    evince.Start();
                     break;
                 case PlatformID.Win32NT:
-                    var p3 = new Process();
-                    p3.StartInfo.FileName = filename;
-                    p3.Start();
+                    var ntViewer = new Process();
+                    ntViewer.StartInfo.FileName = filename;
+                    ntViewer.Start();
                     break;
                 case PlatformID.Win32S:
-                    var p4 = new Process();
-                    p4.StartInfo.FileName = filename;
-                    p4.Start();
+                    var win32sViewer = new Process();
+                    win32sViewer.StartInfo.FileName = filename;
+                    win32sViewer.Start();
                     break;
                 case PlatformID.Win32Windows:
-                    var p5 = new Process();
-                    p5.StartInfo.FileName = filename;
-                    p5.Start();
+                    var win9xViewer = new Process();
+                    win9xViewer.StartInfo.FileName = filename;
+                    win9xViewer.Start();
                     break;
                 case PlatformID.Xbox:
                     break;
                 default:
-                    var p1 = new Process();
-                    p1.StartInfo.FileName = filename;
-                    p1.Start();
+                    var viewer = new Process();
+                    viewer.StartInfo.FileName = filename;
+                    viewer.Start();
                     break;
             }
         }
