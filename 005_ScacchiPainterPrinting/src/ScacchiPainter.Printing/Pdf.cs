@@ -74,9 +74,8 @@ namespace ScacchiPainter.Printing
                 nRow[DtColumns.Source] = p.Source;
                 nRow[DtColumns.Data] = p.Date;
                 nRow[DtColumns.PrizeDesc] = p.GetCompletePrizeDescription();
-                nRow[DtColumns.Tipo] = p.ProblemInfo.GetShortDesc() + " " + (p.ProblemInfo).Moves;
-                var contapezzi = "(" + p.WhitePiecesCount + "+" + p.BlackPiecesCount + ")";
-                nRow[DtColumns.Pezzi] = contapezzi;
+                nRow[DtColumns.Tipo] = p.ProblemInfo.GetShortDesc() + " " + p.ProblemInfo.Moves;
+                nRow[DtColumns.Pezzi] = "(" + p.WhitePiecesCount + "+" + p.BlackPiecesCount + ")";
                 var strgemelli = "";
                 if (p.Twins != null)
                     foreach (var c in p.Twins)
@@ -141,41 +140,40 @@ namespace ScacchiPainter.Printing
 
         private static void StartPreview(string filename)
         {
-            var platform = Environment.OSVersion.Platform;
-            switch (platform)
+            switch (Environment.OSVersion.Platform)
             {
                 case PlatformID.WinCE:
                     break;
                 case PlatformID.MacOSX:
                     break;
                 case PlatformID.Unix:
-                    var p2 = new Process();
-                    p2.StartInfo.FileName = "evince";
-                    p2.StartInfo.Arguments = filename;
-                    p2.StartInfo.UseShellExecute = false;
-                    p2.Start();
+                    var evince = new Process();
+                    evince.StartInfo.FileName = "evince";
+                    evince.StartInfo.Arguments = filename;
+                    evince.StartInfo.UseShellExecute = false;
+                    evince.Start();
                     break;
                 case PlatformID.Win32NT:
-                    var p3 = new Process();
-                    p3.StartInfo.FileName = filename;
-                    p3.Start();
+                    var ntViewer = new Process();
+                    ntViewer.StartInfo.FileName = filename;
+                    ntViewer.Start();
                     break;
                 case PlatformID.Win32S:
-                    var p4 = new Process();
-                    p4.StartInfo.FileName = filename;
-                    p4.Start();
+                    var win32sViewer = new Process();
+                    win32sViewer.StartInfo.FileName = filename;
+                    win32sViewer.Start();
                     break;
                 case PlatformID.Win32Windows:
-                    var p5 = new Process();
-                    p5.StartInfo.FileName = filename;
-                    p5.Start();
+                    var win9xViewer = new Process();
+                    win9xViewer.StartInfo.FileName = filename;
+                    win9xViewer.Start();
                     break;
                 case PlatformID.Xbox:
                     break;
                 default:
-                    var p1 = new Process();
-                    p1.StartInfo.FileName = filename;
-                    p1.Start();
+                    var viewer = new Process();
+                    viewer.StartInfo.FileName = filename;
+                    viewer.Start();
                     break;
             }
         }
