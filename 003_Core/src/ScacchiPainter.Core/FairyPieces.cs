@@ -11,7 +11,7 @@ namespace ScacchiPainter.Core
     public class FairyPieces
     {
         private static readonly FairyPieces _instance = new FairyPieces();
-        private List<FairyPieceInfo> _lista = new PieceFairyies();
+        private List<FairyPieceInfo> _lista = new DefaultFairyPieces();
 
         public static FairyPieces Instance
         {
@@ -41,7 +41,7 @@ namespace ScacchiPainter.Core
         {
             if (string.IsNullOrEmpty(PathOfDb) || !File.Exists(PathOfDb))
             {
-                _lista = new PieceFairyies();
+                _lista = new DefaultFairyPieces();
                 return;
             }
             _lista = (from e in XDocument.Load(PathOfDb).Root.Elements("FairyPiece")

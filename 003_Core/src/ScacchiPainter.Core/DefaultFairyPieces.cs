@@ -4,9 +4,9 @@ using System.Linq;
 
 namespace ScacchiPainter.Core
 {
-    class PieceFairyies : List<FairyPieceInfo>
+    class DefaultFairyPieces : List<FairyPieceInfo>
     {
-        public PieceFairyies()
+        public DefaultFairyPieces()
         {
             string[] steps = new string[] { };
             this.Add(new FairyPieceInfo("15", "1,5-leaper                                                                      ".Trim(), false, steps.ToList()));
