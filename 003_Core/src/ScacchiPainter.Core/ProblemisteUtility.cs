@@ -20,7 +20,7 @@ namespace ScacchiPainter.Core
 
         public static TwinTypes GetTwinTypeByByte(byte bytetype)
         {
-            switch ((short)bytetype)
+            switch (bytetype)
             {
                 case Blank:
                     return TwinTypes.Diagram;
@@ -137,19 +137,18 @@ namespace ScacchiPainter.Core
 
         internal static string GetTwinCell1ByByte(byte p)
         { 
-            int rispresto = 0;
+            int resto = 0;
             int quoziente = 0;
-            quoziente = Math.DivRem(p-32, 8, out rispresto);
-            string ristmp = "87654321";
-            char[] numbers = ristmp.ToCharArray();
+            quoziente = Math.DivRem(p-32, 8, out resto);
+            char[] numbers = "87654321".ToCharArray();
             char[] letters = "abcdefgh".ToCharArray();
-            return letters[rispresto].ToString() + numbers[quoziente].ToString();
+            return letters[resto].ToString() + numbers[quoziente].ToString();
         }
 
 
         internal static PieceColors GetTwinPieceColorByByte(byte pezzo)
         {
-            if (pezzo <= 38)
+            if (pezzo <= ReB)
                 return PieceColors.White;
             else return PieceColors.Black;
         }
@@ -184,19 +183,19 @@ namespace ScacchiPainter.Core
                 TipoProblema -= 8;
                 info.StipulationObjective = ProblemStipulationsObjective.Stalemate;
             }
-            if (TipoProblema == Convert.ToByte(0))
+            if (TipoProblema == 0)
             {
                 info.StipulationType = ProblemStipulationsType.Direct;
             }
-            if (TipoProblema == Convert.ToByte(1))
+            if (TipoProblema == 1)
             {
                 info.StipulationType = ProblemStipulationsType.Help;
             }
-            if (TipoProblema == Convert.ToByte(2))
+            if (TipoProblema == 2)
             {
                 info.StipulationType = ProblemStipulationsType.Self;
             }
-            if (TipoProblema == Convert.ToByte(3))
+            if (TipoProblema == 3)
             {
                 info.StipulationType = ProblemStipulationsType.Reflex;
             }
