@@ -25,22 +25,22 @@ namespace ScacchiPainter.Core
                 case Blank:
                     return TwinTypes.Diagram;
 
-                case TorreB:
+                case 33:
                     return TwinTypes.MovePiece;
 
-                case ReginaB:
+                case 34:
                     return TwinTypes.RemovePiece;
 
-                case AlfiereB:
+                case 35:
                     return TwinTypes.AddPiece;
 
-                case CavalloB:
+                case 36:
                     return TwinTypes.Substitute;
 
-                case PedoneB:
+                case 37:
                     return TwinTypes.SwapPieces;
 
-                case ReB:
+                case 38:
                     return TwinTypes.Rotation90;
 
                 case 39:
@@ -52,22 +52,22 @@ namespace ScacchiPainter.Core
                 case 41:
                     return TwinTypes.TraslateNormal;
 
-                case ReN:
+                case 42:
                     return TwinTypes.TraslateToroidal;
 
-                case PedoneN:
+                case 43:
                     return TwinTypes.MirrorVertical;
 
-                case CavalloN:
+                case 44:
                     return TwinTypes.MirrorHorizontal;
 
-                case AlfiereN:
+                case 45:
                     return TwinTypes.ChangeProblemType;
 
-                case ReginaN:
+                case 46:
                     return TwinTypes.AfterKey;
 
-                case TorreN:
+                case 47:
                     return TwinTypes.SwapColors;
 
                 case 57:
