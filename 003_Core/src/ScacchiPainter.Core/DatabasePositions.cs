@@ -130,24 +130,24 @@ namespace ScacchiPainter.Core
                 {
                     PieceRotation rotazPezzo = PieceRotation.NoRotation;
                     int div;
-                    int office = 0;
-                    div = Math.DivRem(cntpos, 8, out office);
-                    if (office == 0)
+                    int resto = 0;
+                    div = Math.DivRem(cntpos, 8, out resto);
+                    if (resto == 0)
                     {
-                        office = 8;
+                        resto = 8;
                         div--;
                     }
-                    office--;
+                    resto--;
                     div = 7 - div;
-                    if ((Convert.ToInt32(pezzo) < 0) && (Convert.ToInt32(pezzo) >= -30))
+                    if ((pezzo < 0) && (pezzo >= -30))
                     {
                         rotazPezzo = PieceRotation.UpsideDown;
                     }
-                    if ((Convert.ToInt32(pezzo) < -30))
+                    if ((pezzo < -30))
                     {
                         rotazPezzo = PieceRotation.Counterclockwise90;
                     }
-                    if ((Convert.ToInt32(pezzo) > 30))
+                    if ((pezzo > 30))
                     {
                         rotazPezzo = PieceRotation.Clockwise90;
                     }
@@ -157,17 +157,17 @@ namespace ScacchiPainter.Core
                         abspezzo = abspezzo - 30;
                     }
 
-                    int div2;
-                    int resto2 = 0;
-                    div2 = Math.DivRem(abspezzo, 10, out resto2) + 1;
-                    if (resto2 == 0)
+                    int colore;
+                    int tipo = 0;
+                    colore = Math.DivRem(abspezzo, 10, out tipo) + 1;
+                    if (tipo == 0)
                     {
-                        div2--;
+                        colore--;
                         rotazPezzo = rotazPezzo + 1;
-                        resto2 = 5;
+                        tipo = 5;
                     }
 
-                    Piece pez = new Piece((PieceTypes)(resto2), (PieceColors)(div2), (CellColumns)(office), (CellRows)(div), rotazPezzo);
+                    Piece pez = new Piece((PieceTypes)(tipo), (PieceColors)(colore), (CellColumns)(resto), (CellRows)(div), rotazPezzo);
                     info.AddPiece(pez);
                 }
             }
@@ -874,8 +874,8 @@ namespace ScacchiPainter.Core
         #region "Metodi Problemiste"
         private void LoadFromProblemiste(string nomefile)
         {
-            List<int> position = new List<int>();
-            List<int> gambit = new List<int>();
+            List<int> author = new List<int>();
+            List<int> source = new List<int>();
             List<int> award = new List<int>();
             List<int> address = new List<int>();
             List<int> solution = new List<int>();
@@ -893,8 +893,8 @@ namespace ScacchiPainter.Core
                 byte moves = file.ReadByte();
                 info.ProblemInfo.Moves = moves;
                 info.ProblemInfo = ProblemisteUtility.GetProblemTypeFromBytes(type, moves);
-                position.Add(file.ReadInt32());
-                gambit.Add(file.ReadInt32());
+                author.Add(file.ReadInt32());
+                source.Add(file.ReadInt32());
                 award.Add(file.ReadInt32());
                 address.Add(file.ReadInt32());
                 solution.Add(file.ReadInt32());
@@ -905,15 +905,15 @@ namespace ScacchiPainter.Core
                 {
                     PieceRotation rotazPezzo = PieceRotation.NoRotation;
                     int div;
-                    int office = 0;
-                    div = Math.DivRem(ix, 8, out office);
+                    int resto = 0;
+                    div = Math.DivRem(ix, 8, out resto);
 
                     byte pezzo = file.ReadByte();
                     PieceTypes pt = ProblemisteUtility.GetTwinPieceByByte(pezzo);
                     PieceColors pc = ProblemisteUtility.GetTwinPieceColorByByte(pezzo);
                     if (pt != PieceTypes.None)
                     {
-                        info.AddPiece(new Piece(pt, pc, (CellColumns)office, (CellRows)div, rotazPezzo));
+                        info.AddPiece(new Piece(pt, pc, (CellColumns)resto, (CellRows)div, rotazPezzo));
                     }
                 }
 
@@ -924,39 +924,39 @@ namespace ScacchiPainter.Core
             {
                 PositionInfo info = this[i];
                 ProblemComposer auth = new ProblemComposer();
-                auth.NameAndSurname = ReadStringFromPosition(ref file, position[i]);
-                info.Source = ReadStringFromPosition(ref file, gambit[i]);
-                string auw = ReadStringFromPosition(ref file, award[i]);
-                if (auw != null)
+                auth.NameAndSurname = ReadStringFromPosition(ref file, author[i]);
+                info.Source = ReadStringFromPosition(ref file, source[i]);
+                string awardText = ReadStringFromPosition(ref file, award[i]);
+                if (awardText != null)
                 {
-                    string[] vall = auw.Split('.');
-                    Int16 chh = 0;
+                    string[] awardParts = awardText.Split('.');
+                    Int16 rank = 0;
 
-                    if (vall.Length > 1)
+                    if (awardParts.Length > 1)
                     {
                         try
                         {
-                            chh = Convert.ToInt16(vall[0]);
+                            rank = Convert.ToInt16(awardParts[0]);
                         }
                         catch (Exception)
                         {
-                            chh = 0;
+                            rank = 0;
                         }
-                        info.PrizeRanking = chh;
-                        info.PrizeDescription = vall[1];
+                        info.PrizeRanking = rank;
+                        info.PrizeDescription = awardParts[1];
                     }
                     else
                     {
                         try
                         {
-                            chh = Convert.ToInt16(vall[0]);
-                            info.PrizeRanking = chh;
+                            rank = Convert.ToInt16(awardParts[0]);
+                            info.PrizeRanking = rank;
                             info.PrizeDescription = "";
                         }
                         catch (Exception)
                         {
                             info.PrizeRanking = 0;
-                            info.PrizeDescription = vall[0];
+                            info.PrizeDescription = awardParts[0];
                         }
                     }
                 }
@@ -967,41 +967,41 @@ namespace ScacchiPainter.Core
                 {
                     info.Twins = new List<Twin>();
                 }
-                byte[] bx = ReadBytesAtPosition(ref file, solDiagram[i]);
-                if (bx.Length != 0)
+                byte[] twinBytes = ReadBytesAtPosition(ref file, solDiagram[i]);
+                if (twinBytes.Length != 0)
                 {
-                    if (bx[0] == 127)
+                    if (twinBytes[0] == 127)
                     {
                         info.TwinSequence = TwinSequenceTypes.Normal;
                     }
-                    if (bx[0] == 126)
+                    if (twinBytes[0] == 126)
                     {
                         info.TwinSequence = TwinSequenceTypes.Progressive;
                     }
-                    for (int x = 1; x < bx.Length; x++)
+                    for (int x = 1; x < twinBytes.Length; x++)
                     {
                         Twin twin = new Twin();
-                        twin.Type = ProblemisteUtility.GetTwinTypeByByte(bx[x]);
+                        twin.Type = ProblemisteUtility.GetTwinTypeByByte(twinBytes[x]);
                         x++;
-                        twin.Value1 = ProblemisteUtility.GetTwinCell1ByByte(bx[x]);
+                        twin.Value1 = ProblemisteUtility.GetTwinCell1ByByte(twinBytes[x]);
                         x++;
-                        twin.Value2 = ProblemisteUtility.GetTwinCell2ByByte(bx[x]);
+                        twin.Value2 = ProblemisteUtility.GetTwinCell2ByByte(twinBytes[x]);
                         x++;
-                        twin.Value3 = PieceFunctions.GetShortPieceDesc(ProblemisteUtility.GetTwinPieceByByte(bx[x]), ProblemisteUtility.GetTwinPieceColorByByte(bx[x]));
+                        twin.Value3 = PieceFunctions.GetShortPieceDesc(ProblemisteUtility.GetTwinPieceByByte(twinBytes[x]), ProblemisteUtility.GetTwinPieceColorByByte(twinBytes[x]));
 
                         ProblemisteUtility.CleanValues(ref twin);
                         info.Twins.Add(twin);
                     }
                 }
-                String[] avl = auth.NameAndSurname.Split(';');
-                if (avl.Length > 1)
+                String[] authorNames = auth.NameAndSurname.Split(';');
+                if (authorNames.Length > 1)
                 {
-                    auth.NameAndSurname = avl[0];
+                    auth.NameAndSurname = authorNames[0];
                     info.Composers.Add(auth);
-                    for (int z = 1; z < avl.Length; z++)
+                    for (int z = 1; z < authorNames.Length; z++)
                     {
                         auth = new ProblemComposer();
-                        auth.NameAndSurname = avl[z];
+                        auth.NameAndSurname = authorNames[z];
                         info.Composers.Add(auth);
                     }
                 }
@@ -1083,9 +1083,7 @@ namespace ScacchiPainter.Core
         {
             file.BaseStream.Seek(position, SeekOrigin.Begin);
             int len = file.ReadInt16();
-            byte[] b = file.ReadBytes(len);
-
-            return b;
+            return file.ReadBytes(len);
         }
         #endregion
 
