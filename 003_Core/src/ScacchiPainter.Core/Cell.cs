@@ -29,19 +29,19 @@ namespace ScacchiPainter.Core
 
         public static CellColors GetCellColor(CellColumns column, CellRows traverse)
         {
-            int con;
+            int restoColonna;
 
-            int rcom = (int)Math.DivRem((int)column, 2, out con);
+            int quoziente = Math.DivRem((int)column, 2, out restoColonna);
 
-            int ron;
-            rcom = Math.DivRem((int)traverse, 2, out ron);
+            int restoTraversa;
+            quoziente = Math.DivRem((int)traverse, 2, out restoTraversa);
 
             bool even = true;
             bool odd = true;
 
-            if (ron == 1)
+            if (restoTraversa == 1)
                 even = false;
-            if (con == 0)
+            if (restoColonna == 0)
                 odd = false;
 
             if (even == odd) return CellColors.White;
