@@ -837,7 +837,7 @@ namespace ScacchiPainter.Core
 
         public string GetCompletePrizeDescription()
         {
-            if (_Prizeranking.ToString() != "0")
+            if (_Prizeranking != 0)
                 return _Prizeranking.ToString() + "° " + _Prizedescription;
             else
                 return _Prizedescription ?? "";
@@ -1044,12 +1044,12 @@ namespace ScacchiPainter.Core
             clone.Twins.AddRange(_twins.Select(t => new Twin { Type = t.Type, Value1 = t.Value1, Value2 = t.Value2, Value3 = t.Value3, Mode = t.Mode }));
 
             clone.Date = _date.Date;
-            clone.Note = string.IsNullOrEmpty(this._note) ? "" : _note.ToString();
-            clone.NoteRtf = string.IsNullOrEmpty(this._noteRtf) ? "" : _noteRtf.ToString();
-            clone.PersonalID = string.IsNullOrEmpty(this._personalid) ? "" : _personalid.ToString();
-            clone.PrizeDescription = string.IsNullOrEmpty(this._Prizedescription) ? "" : _Prizedescription.ToString();
-            clone.Source = string.IsNullOrEmpty(this._source) ? "" : _source.ToString();
-            clone.PrizeRanking = Convert.ToInt16(this._Prizeranking);
+            clone.Note = string.IsNullOrEmpty(this._note) ? "" : _note;
+            clone.NoteRtf = string.IsNullOrEmpty(this._noteRtf) ? "" : _noteRtf;
+            clone.PersonalID = string.IsNullOrEmpty(this._personalid) ? "" : _personalid;
+            clone.PrizeDescription = string.IsNullOrEmpty(this._Prizedescription) ? "" : _Prizedescription;
+            clone.Source = string.IsNullOrEmpty(this._source) ? "" : _source;
+            clone.PrizeRanking = this._Prizeranking;
             clone.TwinSequence = _twinsequence;
             clone.ProblemInfo = new ProblemTypeInfo(
                 _probleminfo.StipulationType,
@@ -1089,9 +1089,8 @@ namespace ScacchiPainter.Core
             bool retval = true;
             foreach (Piece p in _pieces)
             {
-                var oldrot = p.Rotation;
                 // un pezzo ruotato è un pezzo fairy: per Popeye serve il suo tipo
-                if (oldrot != PieceRotation.NoRotation && string.IsNullOrEmpty(p.FairyType)) retval = false;
+                if (p.Rotation != PieceRotation.NoRotation && string.IsNullOrEmpty(p.FairyType)) retval = false;
             }
             return retval;
         }

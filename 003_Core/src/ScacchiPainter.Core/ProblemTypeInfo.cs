@@ -54,8 +54,7 @@ namespace ScacchiPainter.Core
             }
             public override string ToString()
             {
-                string res = string.Format("{0}", _shortdesc + "  (" + _description + ")");
-                return res;
+                return _shortdesc + "  (" + _description + ")";
             }
         }
 
