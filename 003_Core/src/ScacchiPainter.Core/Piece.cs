@@ -481,7 +481,7 @@ namespace ScacchiPainter.Core
         public static string GetLongPieceDesc(Piece pezzo)
         {
             DefaultNotations notazioni = new DefaultNotations();
-            string temp = notazioni.GetCurrentNotationOfPiece(pezzo.Type);
+            string notazione = notazioni.GetCurrentNotationOfPiece(pezzo.Type);
             string attr = notazioni.GetAttributeDescFromPieceAttribute(pezzo.FairyAttribute);
             string ruot = "";
             string colore = notazioni.GetColorShortDescription (pezzo.Color);
@@ -489,7 +489,7 @@ namespace ScacchiPainter.Core
             {
                 ruot = pezzo.FairyType;
             }
-            return colore + (ruot == "" ? temp : ruot) + " " + attr;
+            return colore + (ruot == "" ? notazione : ruot) + " " + attr;
         }
         #endregion
 
