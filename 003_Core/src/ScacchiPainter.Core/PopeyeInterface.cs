@@ -285,7 +285,7 @@ namespace ScacchiPainter.Core
         /// <param name="otherStipulation">stipulation personalizzata</param>
         /// <param name="moves">mosse necessarie per risolvere il problema</param>
         /// <returns>la notazione della stipulation</returns>
-        public string GetCompelteStipulation(ProblemStipulationsObjective objective, ProblemStipulationsType type,
+        public string GetCompleteStipulation(ProblemStipulationsObjective objective, ProblemStipulationsType type,
             string otherStipulation, decimal moves)
         {
             string s = "";
