@@ -48,7 +48,7 @@ namespace ScacchiPainter.Core
 
             string estensione = Path.GetExtension(nomefile);
 
-            if (Extensions.IsExtentionSupported(estensione))
+            if (Extensions.IsExtensionSupported(estensione))
             {
                 switch (Extensions.GetSupportedFileTypeFromExtension(estensione).ExtensionType)
                 {
@@ -164,7 +164,7 @@ namespace ScacchiPainter.Core
                     {
                         colore--;
                         rotazPezzo = rotazPezzo + 1;
-                        tipo = 5;
+                        tipo = (int)PieceTypes.Horse;
                     }
 
                     Piece pez = new Piece((PieceTypes)(tipo), (PieceColors)(colore), (CellColumns)(resto), (CellRows)(div), rotazPezzo);

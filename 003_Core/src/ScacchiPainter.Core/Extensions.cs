@@ -100,7 +100,7 @@ namespace ScacchiPainter.Core
         }
 
 
-        public static bool IsExtentionSupported(string ext)
+        public static bool IsExtensionSupported(string ext)
         {
             foreach (SupportedFileType type in SupportedFileTypes())
             { 
