@@ -268,26 +268,26 @@ namespace ScacchiPainter.Core
         /// <returns></returns>
         public int GetCellCode()
         {
-            int temp = 0;
+            int offsetColore = 0;
             switch (this._color)
             {
                 case PieceColors.None:
-                    temp = 40;
+                    offsetColore = 40;
                     break;
                 case PieceColors.White:
-                    temp = 0;
+                    offsetColore = 0;
                     break;
                 case PieceColors.Black:
-                    temp = 10;
+                    offsetColore = 10;
                     break;
                 case PieceColors.Both:
-                    temp = 20;
+                    offsetColore = 20;
                     break;
                 case PieceColors.Invisible:
-                    temp = 30;
+                    offsetColore = 30;
                     break;
             }
-            return (int)this._type + temp;
+            return (int)this._type + offsetColore;
         }
 
         /// <summary>
