@@ -20,27 +20,27 @@ namespace ScacchiPainter.Core
 
         public static TwinTypes GetTwinTypeByByte(byte bytetype)
         {
-            switch ((short)bytetype)
+            switch (bytetype)
             {
                 case Blank:
                     return TwinTypes.Diagram;
 
-                case TorreB:
+                case 33:
                     return TwinTypes.MovePiece;
 
-                case ReginaB:
+                case 34:
                     return TwinTypes.RemovePiece;
 
-                case AlfiereB:
+                case 35:
                     return TwinTypes.AddPiece;
 
-                case CavalloB:
+                case 36:
                     return TwinTypes.Substitute;
 
-                case PedoneB:
+                case 37:
                     return TwinTypes.SwapPieces;
 
-                case ReB:
+                case 38:
                     return TwinTypes.Rotation90;
 
                 case 39:
@@ -52,22 +52,22 @@ namespace ScacchiPainter.Core
                 case 41:
                     return TwinTypes.TraslateNormal;
 
-                case ReN:
+                case 42:
                     return TwinTypes.TraslateToroidal;
 
-                case PedoneN:
+                case 43:
                     return TwinTypes.MirrorVertical;
 
-                case CavalloN:
+                case 44:
                     return TwinTypes.MirrorHorizontal;
 
-                case AlfiereN:
+                case 45:
                     return TwinTypes.ChangeProblemType;
 
-                case ReginaN:
+                case 46:
                     return TwinTypes.AfterKey;
 
-                case TorreN:
+                case 47:
                     return TwinTypes.SwapColors;
 
                 case 57:
@@ -137,19 +137,18 @@ namespace ScacchiPainter.Core
 
         internal static string GetTwinCell1ByByte(byte p)
         { 
-            int rispresto = 0;
+            int resto = 0;
             int quoziente = 0;
-            quoziente = Math.DivRem(p-32, 8, out rispresto);
-            string ristmp = "87654321";
-            char[] numbers = ristmp.ToCharArray();
+            quoziente = Math.DivRem(p-32, 8, out resto);
+            char[] numbers = "87654321".ToCharArray();
             char[] letters = "abcdefgh".ToCharArray();
-            return letters[rispresto].ToString() + numbers[quoziente].ToString();
+            return letters[resto].ToString() + numbers[quoziente].ToString();
         }
 
 
         internal static PieceColors GetTwinPieceColorByByte(byte pezzo)
         {
-            if (pezzo <= 38)
+            if (pezzo <= ReB)
                 return PieceColors.White;
             else return PieceColors.Black;
         }
@@ -184,19 +183,19 @@ namespace ScacchiPainter.Core
                 TipoProblema -= 8;
                 info.StipulationObjective = ProblemStipulationsObjective.Stalemate;
             }
-            if (TipoProblema == Convert.ToByte(0))
+            if (TipoProblema == 0)
             {
                 info.StipulationType = ProblemStipulationsType.Direct;
             }
-            if (TipoProblema == Convert.ToByte(1))
+            if (TipoProblema == 1)
             {
                 info.StipulationType = ProblemStipulationsType.Help;
             }
-            if (TipoProblema == Convert.ToByte(2))
+            if (TipoProblema == 2)
             {
                 info.StipulationType = ProblemStipulationsType.Self;
             }
-            if (TipoProblema == Convert.ToByte(3))
+            if (TipoProblema == 3)
             {
                 info.StipulationType = ProblemStipulationsType.Reflex;
             }
