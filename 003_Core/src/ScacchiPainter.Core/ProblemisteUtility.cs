@@ -25,22 +25,22 @@ namespace ScacchiPainter.Core
                 case Blank:
                     return TwinTypes.Diagram;
 
-                case 33:
+                case TorreB:
                     return TwinTypes.MovePiece;
 
-                case 34:
+                case ReginaB:
                     return TwinTypes.RemovePiece;
 
-                case 35:
+                case AlfiereB:
                     return TwinTypes.AddPiece;
 
-                case 36:
+                case CavalloB:
                     return TwinTypes.Substitute;
 
-                case 37:
+                case PedoneB:
                     return TwinTypes.SwapPieces;
 
-                case 38:
+                case ReB:
                     return TwinTypes.Rotation90;
 
                 case 39:
@@ -52,22 +52,22 @@ namespace ScacchiPainter.Core
                 case 41:
                     return TwinTypes.TraslateNormal;
 
-                case 42:
+                case ReN:
                     return TwinTypes.TraslateToroidal;
 
-                case 43:
+                case PedoneN:
                     return TwinTypes.MirrorVertical;
 
-                case 44:
+                case CavalloN:
                     return TwinTypes.MirrorHorizontal;
 
-                case 45:
+                case AlfiereN:
                     return TwinTypes.ChangeProblemType;
 
-                case 46:
+                case ReginaN:
                     return TwinTypes.AfterKey;
 
-                case 47:
+                case TorreN:
                     return TwinTypes.SwapColors;
 
                 case 57:
