@@ -85,7 +85,7 @@ namespace OpenReports
                     item.X += margini.Left;
                     //e poi li stampo sulla cb dei miei amici
                     item.PrintMe(cb);
-                    Logger.Instance.Log(item.GetXmlString(), (LogLevel)5);
+                    Logger.Instance.Log(item.GetXmlString(), LogLevel.Debug);
                     //e rimetto le posizioni com'erano, per la prossima stampa della sezione
                     item.Y -= OffsetY + margini.Top;
                     item.X -= margini.Left;
