@@ -27,28 +27,28 @@ namespace OpenReports
                     switch (color.Length)
                     {
                         case 4:
-                            b = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
+                            a = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
                             r = byte.Parse(color.Substring(1, 1) + color.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
                             g = byte.Parse(color.Substring(2, 1) + color.Substring(2, 1), System.Globalization.NumberStyles.HexNumber);
-                            a = byte.Parse(color.Substring(3, 1) + color.Substring(3, 1), System.Globalization.NumberStyles.HexNumber);
+                            b = byte.Parse(color.Substring(3, 1) + color.Substring(3, 1), System.Globalization.NumberStyles.HexNumber);
                             break;
                         case 7:
-                            b = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
+                            a = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
                             r = byte.Parse(color.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
                             g = byte.Parse(color.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
-                            a = byte.Parse(color.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
+                            b = byte.Parse(color.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
                             break;
                         case 9:
-                            b = byte.Parse(color.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
+                            a = byte.Parse(color.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
                             r = byte.Parse(color.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
                             g = byte.Parse(color.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
-                            a = byte.Parse(color.Substring(7, 2), System.Globalization.NumberStyles.HexNumber);
+                            b = byte.Parse(color.Substring(7, 2), System.Globalization.NumberStyles.HexNumber);
                             break;
                         default:
-                            a = 0; r = 0; g = 0; b = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
+                            b = 0; r = 0; g = 0; a = byte.Parse("FF", System.Globalization.NumberStyles.HexNumber);
                             break;
                     }
-                    return Color.FromArgb(b, r, g, a);
+                    return Color.FromArgb(a, r, g, b);
                 }
                 catch (Exception ex)
                 {
