@@ -22,12 +22,12 @@ namespace OpenReports
         {
 
         }
-        public Ellipse(XElement rectangle)
-            : base(rectangle)
+        public Ellipse(XElement ellipse)
+            : base(ellipse)
         {
             try
             {
-                _width = Convert.ToSingle(rectangle.Attribute("Width").Value, CultureInfo.InvariantCulture);
+                _width = Convert.ToSingle(ellipse.Attribute("Width").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -35,7 +35,7 @@ namespace OpenReports
             }
             try
             {
-                _height = Convert.ToSingle(rectangle.Attribute("Height").Value, CultureInfo.InvariantCulture);
+                _height = Convert.ToSingle(ellipse.Attribute("Height").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -44,7 +44,7 @@ namespace OpenReports
 
             try
             {
-                _backgroundColor = Utility.ConvertToColor(rectangle.Attribute("BackgroundColor").Value);
+                _backgroundColor = Utility.ConvertToColor(ellipse.Attribute("BackgroundColor").Value);
             }
             catch (Exception)
             {
@@ -53,7 +53,7 @@ namespace OpenReports
 
             try
             {
-                _borderColor = Utility.ConvertToColor(rectangle.Attribute("BorderColor").Value);
+                _borderColor = Utility.ConvertToColor(ellipse.Attribute("BorderColor").Value);
             }
             catch (Exception)
             {
@@ -61,7 +61,7 @@ namespace OpenReports
             }
             try
             {
-                _borderSize = Convert.ToSingle(rectangle.Attribute("BorderSize").Value, CultureInfo.InvariantCulture);
+                _borderSize = Convert.ToSingle(ellipse.Attribute("BorderSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -71,7 +71,7 @@ namespace OpenReports
 
             try
             {
-                _fill = Convert.ToBoolean(rectangle.Attribute("Fill").Value);
+                _fill = Convert.ToBoolean(ellipse.Attribute("Fill").Value);
             }
             catch (Exception)
             {
