@@ -266,13 +266,13 @@ namespace iTextSharp.text
             //y-height
             float newX = x;
             float newY = cb.PdfDocument.PageSize.Height - y - height;
-            float w = newX + width;
-            float h = cb.PdfDocument.PageSize.Height - y;
+            float urx = newX + width;
+            float ury = cb.PdfDocument.PageSize.Height - y;
 
             cb.SaveState();
             cb.SetColorFill(new BaseColor(pen.Background.R, pen.Background.G, pen.Background.B));
             cb.SetColorStroke(new BaseColor(pen.Foreground.R, pen.Foreground.G, pen.Foreground.B));
-            cb.Ellipse(newX, newY, w, h);
+            cb.Ellipse(newX, newY, urx, ury);
 
             PdfGState gs = new PdfGState();
             gs.FillOpacity = pen.Background.A / 255f;
