@@ -310,10 +310,8 @@ namespace iTextSharp.text
 
             //Calcoliamo le dimensioni e la posizione dell'immagine nel caso sia ruotata
             double angleRad = angle / 180d * Math.PI;
-            float h = height;
-            float w = width;
-            h = (float)(Math.Abs(Math.Sin(angleRad)) * width + Math.Abs(Math.Cos(angleRad)) * height);
-            w = (float)(Math.Abs(Math.Cos(angleRad)) * width + Math.Abs(Math.Sin(angleRad)) * height);
+            float h = (float)(Math.Abs(Math.Sin(angleRad)) * width + Math.Abs(Math.Cos(angleRad)) * height);
+            float w = (float)(Math.Abs(Math.Cos(angleRad)) * width + Math.Abs(Math.Sin(angleRad)) * height);
             lly = lly - h;
             llx = llx + (width - w) / 2;
 
