@@ -238,8 +238,8 @@ namespace iTextSharp.text
             cb.SetGState(gs);
 
             double angleRad = angle / 180d * Math.PI;
-            double c = Math.Sin(angleRad);
-            double cat = Math.Cos(angleRad);
+            double sin = Math.Sin(angleRad);
+            double cos = Math.Cos(angleRad);
 
             //iTextSharp.text.Rectangle vuole le coordinate nel sistema
             //scritto i bottom, quindi y in questo caso diventa
@@ -247,8 +247,8 @@ namespace iTextSharp.text
             float x2 = x0;
             float y2 = cb.PdfDocument.PageSize.Height - y0;
 
-            float x3 = x2 + Convert.ToSingle(cat) * lenght;
-            float y3 = y2 + Convert.ToSingle(c) * lenght;
+            float x3 = x2 + Convert.ToSingle(cos) * lenght;
+            float y3 = y2 + Convert.ToSingle(sin) * lenght;
 
             cb.MoveTo(x2, y2); cb.LineTo(x3, y3);
             cb.Stroke();          
