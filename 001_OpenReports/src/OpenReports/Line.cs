@@ -44,7 +44,7 @@ namespace OpenReports
 
             try
             {
-                _color = Convert.ToString(line.Attribute("Color").Value).ConvertToColor();
+                _color = line.Attribute("Color").Value.ConvertToColor();
             }
             catch (Exception ex)
             {

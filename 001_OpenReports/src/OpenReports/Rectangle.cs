@@ -53,7 +53,7 @@ namespace OpenReports
 
             try
             {
-                _backgroundColor = Convert.ToString(rectangle.Attribute("BackgroundColor").Value).ConvertToColor();
+                _backgroundColor = rectangle.Attribute("BackgroundColor").Value.ConvertToColor();
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace OpenReports
 
             try
             {
-                _borderColor = Convert.ToString(rectangle.Attribute("BorderColor").Value).ConvertToColor();
+                _borderColor = rectangle.Attribute("BorderColor").Value.ConvertToColor();
             }
             catch (Exception ex)
             {

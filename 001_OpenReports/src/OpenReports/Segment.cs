@@ -48,7 +48,7 @@ namespace OpenReports
 
             try
             {
-                _color = Convert.ToString(segment.Attribute("Color").Value).ConvertToColor();
+                _color = segment.Attribute("Color").Value.ConvertToColor();
             }
             catch (Exception ex)
             {
