@@ -399,9 +399,9 @@ namespace OpenReports
 					case PrintableItemsTypes.Image:
 						if (((Image)item).Binding != "")
 						{
-							object obj = _getBindedData(((Image)item).Binding);
-							if (obj is System.Drawing.Image i)
-								((Image)item).RawImage = i;
+							object data = _getBindedData(((Image)item).Binding);
+							if (data is System.Drawing.Image img)
+								((Image)item).RawImage = img;
 						}
 						break;
 
@@ -409,8 +409,8 @@ namespace OpenReports
 						TextArea ta = (TextArea)item;
 						if (ta.Binding != "")
 						{
-							object obj = _getBindedData(ta.Binding);
-							ta.Text = string.Format(ta.Format, obj);
+							object data = _getBindedData(ta.Binding);
+							ta.Text = string.Format(ta.Format, data);
 						}
 						break;
 				}
