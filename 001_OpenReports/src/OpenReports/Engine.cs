@@ -367,8 +367,7 @@ namespace OpenReports
 				if (_currentRow[binding].GetType().Name.ToLower() == "byte[]")
 				{
 					MemoryStream ms = new MemoryStream((byte[])_currentRow[binding]);
-					System.Drawing.Image myImage = System.Drawing.Image.FromStream(ms);
-					return myImage;
+					return System.Drawing.Image.FromStream(ms);
 				}
 				else
 				{
@@ -381,8 +380,7 @@ namespace OpenReports
 				{
 					if (_parameters.Count() > 0)
 					{
-						DocumentSettings.Parameter par = _parameters[binding.Trim(new[] { '{' }).Trim(new[] { '}' })];
-						return par.Value;
+						return _parameters[binding.Trim(new[] { '{' }).Trim(new[] { '}' })].Value;
 					}
 				}
 			}
