@@ -440,8 +440,8 @@ namespace OpenReports
 					Logger.Instance.Log("Registered Font: " + f, LogLevel.Debug);
 				}
 
-				before = FontFactory.RegisteredFonts.Count() - before;
-				Logger.Instance.Log("Registered " + before.ToString() + " new fonts.");
+				int added = FontFactory.RegisteredFonts.Count() - before;
+				Logger.Instance.Log("Registered " + added.ToString() + " new fonts.");
 			}
 		}
 
