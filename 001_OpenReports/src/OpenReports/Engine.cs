@@ -195,7 +195,7 @@ namespace OpenReports
 					myReportHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
 					currentHeight += myReportHeader.Height;
 				}
-				bool pageHeaderPrinted = true;
+				bool firstDetails = true;
 				for (int currentRow = 0; currentRow < totalRows; currentRow++)
 				{
 					_currentRow = _currentTable.Rows[currentRow];
@@ -204,16 +204,16 @@ namespace OpenReports
 						if (d.Print)
 						{
 							
-							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || pageHeaderPrinted)
+							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || firstDetails)
 							{
 								//i dettagli iniziano una pagina nuova, se non li precede l'intestazione del report sulla sua
-								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
+								if (!firstDetails || (firstDetails && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
 								{
 									itextDoc.NewPage();
 									_currentPage++;
 									currentHeight = 0;
 								}
-								pageHeaderPrinted = false;
+								firstDetails = false;
 								if (r.PageHeader.Print)
 								{
 									PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
