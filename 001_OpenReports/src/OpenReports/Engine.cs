@@ -195,7 +195,7 @@ namespace OpenReports
 					myReportHeader.PrintMe(writer.DirectContent, currentHeight, _document.Settings.PageMargins);
 					currentHeight += myReportHeader.Height;
 				}
-				bool pageHeaderPrinted = true;
+				bool firstDetails = true;
 				for (int currentRow = 0; currentRow < totalRows; currentRow++)
 				{
 					_currentRow = _currentTable.Rows[currentRow];
@@ -204,16 +204,16 @@ namespace OpenReports
 						if (d.Print)
 						{
 							
-							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || pageHeaderPrinted)
+							if (currentHeight + d.Height + paginaFixedBottom + _document.Settings.PageMargins.Top > _document.Settings.Height || firstDetails)
 							{
 								//i dettagli iniziano una pagina nuova, se non li precede l'intestazione del report sulla sua
-								if (!pageHeaderPrinted || (pageHeaderPrinted && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
+								if (!firstDetails || (firstDetails && r.PageHeader.NewPageBefore) || !r.ReportHeader.Print)
 								{
 									itextDoc.NewPage();
 									_currentPage++;
 									currentHeight = 0;
 								}
-								pageHeaderPrinted = false;
+								firstDetails = false;
 								if (r.PageHeader.Print)
 								{
 									PageHF myPageHeader = new PageHF(r.PageHeader.GetXmlElement());
@@ -367,8 +367,7 @@ namespace OpenReports
 				if (_currentRow[binding].GetType().Name.ToLower() == "byte[]")
 				{
 					MemoryStream ms = new MemoryStream((byte[])_currentRow[binding]);
-					System.Drawing.Image myImage = System.Drawing.Image.FromStream(ms);
-					return myImage;
+					return System.Drawing.Image.FromStream(ms);
 				}
 				else
 				{
@@ -381,8 +380,7 @@ namespace OpenReports
 				{
 					if (_parameters.Count() > 0)
 					{
-						DocumentSettings.Parameter par = _parameters[binding.Trim(new[] { '{' }).Trim(new[] { '}' })];
-						return par.Value;
+						return _parameters[binding.Trim(new[] { '{' }).Trim(new[] { '}' })].Value;
 					}
 				}
 			}
@@ -399,9 +397,9 @@ namespace OpenReports
 					case PrintableItemsTypes.Image:
 						if (((Image)item).Binding != "")
 						{
-							object obj = _getBindedData(((Image)item).Binding);
-							if (obj is System.Drawing.Image i)
-								((Image)item).RawImage = i;
+							object data = _getBindedData(((Image)item).Binding);
+							if (data is System.Drawing.Image img)
+								((Image)item).RawImage = img;
 						}
 						break;
 
@@ -409,8 +407,8 @@ namespace OpenReports
 						TextArea ta = (TextArea)item;
 						if (ta.Binding != "")
 						{
-							object obj = _getBindedData(ta.Binding);
-							ta.Text = string.Format(ta.Format, obj);
+							object data = _getBindedData(ta.Binding);
+							ta.Text = string.Format(ta.Format, data);
 						}
 						break;
 				}
@@ -442,8 +440,8 @@ namespace OpenReports
 					Logger.Instance.Log("Registered Font: " + f, LogLevel.Debug);
 				}
 
-				before = FontFactory.RegisteredFonts.Count() - before;
-				Logger.Instance.Log("Registered " + before.ToString() + " new fonts.");
+				int added = FontFactory.RegisteredFonts.Count() - before;
+				Logger.Instance.Log("Registered " + added.ToString() + " new fonts.");
 			}
 		}
 

@@ -9,42 +9,46 @@ using iTextSharp.text.xml;
 
 namespace OpenReports
 {    
-    public class Line : PrintableItem
+    public class Segment : PrintableItem
     {
-        private float _x1 = 0, _y1 = 0;
+        private float _lenght = 0;
 
-        private float _penSize = 1;
+        private float _angle = 0;
 
         private Color _color = Color.Black;
 
-        public Line(string id) : base(id)
-        {           
-            
+        private float _penSize = 1;
+
+        public Segment(string id)
+            : base(id)
+        {
+
         }
 
-        public Line(XElement line) : base(line)
+        public Segment(XElement segment)
+            : base(segment)
         {
             try
             {
-                _x1 = Convert.ToSingle(line.Attribute("X1").Value, CultureInfo.InvariantCulture);
+                _lenght = Convert.ToSingle(segment.Attribute("Lenght").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
-                _x1 = 0;
+                _lenght = 0;
             }
 
             try
             {
-                _y1 = Convert.ToSingle(line.Attribute("Y1").Value, CultureInfo.InvariantCulture);
+                _angle = Convert.ToSingle(segment.Attribute("Angle").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
-                _y1 = 0;
+                _angle = 0;
             }
 
             try
             {
-                _color = Convert.ToString(line.Attribute("Color").Value).ConvertToColor();
+                _color = segment.Attribute("Color").Value.ConvertToColor();
             }
             catch (Exception ex)
             {
@@ -53,28 +57,29 @@ namespace OpenReports
 
             try
             {
-                _penSize = Convert.ToSingle(line.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
+                _penSize = Convert.ToSingle(segment.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
                 _penSize = 1;
-            }   
+            }
 
             _syncronize();
+       
         }
 
-        //La coordinata X si riferisce al punto iniziale della linea
+        //La coordinata X si riferisce al punto iniziale della segmento
 
-        public float X1
+        public float Angle
         {
-            get { return _x1; }
-            set { _x1 = value; }
+            get { return _angle; }
+            set { _angle = value; }
         }
 
-        public float Y1
+        public float Lenght
         {
-            get { return _y1; }
-            set { _y1 = value; }
+            get { return _lenght; }
+            set { _lenght = value; }
         }
 
         public Color Color
@@ -95,23 +100,23 @@ namespace OpenReports
             
             _element.SetAttributeValue("Color", _color.ConvertToARGBString());
             _element.SetAttributeValue("PenSize", _penSize);
-            _element.SetAttributeValue("X1", _x1);
-            _element.SetAttributeValue("Y1", _y1);
+            _element.SetAttributeValue("Angle", _angle);
+            _element.SetAttributeValue("Lenght", _lenght);
         }
 
         public override PrintableItemsTypes Type
         {
             get
             {
-                return PrintableItemsTypes.Line;
+                return PrintableItemsTypes.Segment;
             }
         }
 
         public override void PrintMe(PdfContentByte cb)
-        {           
+        {
             iTextPen p = new iTextPen(_penSize);
             p.SetForegroung(_color);
-            cb.FromTopDrawLine(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _x1.MillimetersToPoint(), _y1.MillimetersToPoint());
+            cb.FromTopDrawSegment(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _lenght.MillimetersToPoint(), _angle);
             
         }
     }

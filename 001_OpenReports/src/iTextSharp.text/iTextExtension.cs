@@ -238,8 +238,8 @@ namespace iTextSharp.text
             cb.SetGState(gs);
 
             double angleRad = angle / 180d * Math.PI;
-            double c = Math.Sin(angleRad);
-            double cat = Math.Cos(angleRad);
+            double sin = Math.Sin(angleRad);
+            double cos = Math.Cos(angleRad);
 
             //iTextSharp.text.Rectangle vuole le coordinate nel sistema
             //scritto i bottom, quindi y in questo caso diventa
@@ -247,8 +247,8 @@ namespace iTextSharp.text
             float x2 = x0;
             float y2 = cb.PdfDocument.PageSize.Height - y0;
 
-            float x3 = x2 + Convert.ToSingle(cat) * lenght;
-            float y3 = y2 + Convert.ToSingle(c) * lenght;
+            float x3 = x2 + Convert.ToSingle(cos) * lenght;
+            float y3 = y2 + Convert.ToSingle(sin) * lenght;
 
             cb.MoveTo(x2, y2); cb.LineTo(x3, y3);
             cb.Stroke();          
@@ -266,13 +266,13 @@ namespace iTextSharp.text
             //y-height
             float newX = x;
             float newY = cb.PdfDocument.PageSize.Height - y - height;
-            float w = newX + width;
-            float h = cb.PdfDocument.PageSize.Height - y;
+            float urx = newX + width;
+            float ury = cb.PdfDocument.PageSize.Height - y;
 
             cb.SaveState();
             cb.SetColorFill(new BaseColor(pen.Background.R, pen.Background.G, pen.Background.B));
             cb.SetColorStroke(new BaseColor(pen.Foreground.R, pen.Foreground.G, pen.Foreground.B));
-            cb.Ellipse(newX, newY, w, h);
+            cb.Ellipse(newX, newY, urx, ury);
 
             PdfGState gs = new PdfGState();
             gs.FillOpacity = pen.Background.A / 255f;
@@ -310,10 +310,8 @@ namespace iTextSharp.text
 
             //Calcoliamo le dimensioni e la posizione dell'immagine nel caso sia ruotata
             double angleRad = angle / 180d * Math.PI;
-            float h = height;
-            float w = width;
-            h = (float)(Math.Abs(Math.Sin(angleRad)) * width + Math.Abs(Math.Cos(angleRad)) * height);
-            w = (float)(Math.Abs(Math.Cos(angleRad)) * width + Math.Abs(Math.Sin(angleRad)) * height);
+            float h = (float)(Math.Abs(Math.Sin(angleRad)) * width + Math.Abs(Math.Cos(angleRad)) * height);
+            float w = (float)(Math.Abs(Math.Cos(angleRad)) * width + Math.Abs(Math.Sin(angleRad)) * height);
             lly = lly - h;
             llx = llx + (width - w) / 2;
 

@@ -9,46 +9,42 @@ using iTextSharp.text.xml;
 
 namespace OpenReports
 {    
-    public class Segment : PrintableItem
+    public class Line : PrintableItem
     {
-        private float _lenght = 0;
-
-        private float _angle = 0;
-
-        private Color _color = Color.Black;
+        private float _x1 = 0, _y1 = 0;
 
         private float _penSize = 1;
 
-        public Segment(string id)
-            : base(id)
-        {
+        private Color _color = Color.Black;
 
+        public Line(string id) : base(id)
+        {           
+            
         }
 
-        public Segment(XElement segment)
-            : base(segment)
+        public Line(XElement line) : base(line)
         {
             try
             {
-                _lenght = Convert.ToSingle(segment.Attribute("Lenght").Value, CultureInfo.InvariantCulture);
+                _x1 = Convert.ToSingle(line.Attribute("X1").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
-                _lenght = 0;
+                _x1 = 0;
             }
 
             try
             {
-                _angle = Convert.ToSingle(segment.Attribute("Angle").Value, CultureInfo.InvariantCulture);
+                _y1 = Convert.ToSingle(line.Attribute("Y1").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
-                _angle = 0;
+                _y1 = 0;
             }
 
             try
             {
-                _color = Convert.ToString(segment.Attribute("Color").Value).ConvertToColor();
+                _color = line.Attribute("Color").Value.ConvertToColor();
             }
             catch (Exception ex)
             {
@@ -57,29 +53,28 @@ namespace OpenReports
 
             try
             {
-                _penSize = Convert.ToSingle(segment.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
+                _penSize = Convert.ToSingle(line.Attribute("PenSize").Value, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
                 _penSize = 1;
-            }
+            }   
 
             _syncronize();
-       
         }
 
-        //La coordinata X si riferisce al punto iniziale della segmento
+        //La coordinata X si riferisce al punto iniziale della linea
 
-        public float Angle
+        public float X1
         {
-            get { return _angle; }
-            set { _angle = value; }
+            get { return _x1; }
+            set { _x1 = value; }
         }
 
-        public float Lenght
+        public float Y1
         {
-            get { return _lenght; }
-            set { _lenght = value; }
+            get { return _y1; }
+            set { _y1 = value; }
         }
 
         public Color Color
@@ -100,23 +95,23 @@ namespace OpenReports
             
             _element.SetAttributeValue("Color", _color.ConvertToARGBString());
             _element.SetAttributeValue("PenSize", _penSize);
-            _element.SetAttributeValue("Angle", _angle);
-            _element.SetAttributeValue("Lenght", _lenght);
+            _element.SetAttributeValue("X1", _x1);
+            _element.SetAttributeValue("Y1", _y1);
         }
 
         public override PrintableItemsTypes Type
         {
             get
             {
-                return PrintableItemsTypes.Segment;
+                return PrintableItemsTypes.Line;
             }
         }
 
         public override void PrintMe(PdfContentByte cb)
-        {
+        {           
             iTextPen p = new iTextPen(_penSize);
             p.SetForegroung(_color);
-            cb.FromTopDrawSegment(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _lenght.MillimetersToPoint(), _angle);
+            cb.FromTopDrawLine(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _x1.MillimetersToPoint(), _y1.MillimetersToPoint());
             
         }
     }
