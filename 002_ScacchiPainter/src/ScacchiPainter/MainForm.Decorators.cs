@@ -10,8 +10,6 @@ namespace ScacchiPainter
 {
     public partial class MainForm : Form
     {
-        #region private helper methods of markCellToolStripMenuItem_Click
-
         private void markCellToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (_workingPosition.CellDecorators == null)
@@ -32,8 +30,6 @@ namespace ScacchiPainter
                 HasChanged = true;
             }
         }
-
-        #endregion
 
         #region Private Event Handlers
 
