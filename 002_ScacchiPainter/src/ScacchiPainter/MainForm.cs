@@ -276,10 +276,10 @@ namespace ScacchiPainter
 			ReloadUserInterfaceSettings();
             LoadData();
               
-            ChekUpdates_DoWork().Start();
+            CheckForUpdates().Start();
         }
 
-	    private Task ChekUpdates_DoWork()
+	    private Task CheckForUpdates()
 	    {
 	        return new Task(
 	            delegate
@@ -362,8 +362,7 @@ namespace ScacchiPainter
 
 			if(Settings.Default.LoadLastDataOnStart)LoadDataOnStart();
 			var startUpPath = Path.GetDirectoryName(Application.ExecutablePath);
-			var p2 = Path.DirectorySeparatorChar;
-		    var startUpLooksPath  = startUpPath + p2 + "piecelooks";
+		    var startUpLooksPath  = startUpPath + Path.DirectorySeparatorChar + "piecelooks";
 		    foreach (int index in Directory.GetDirectories(startUpLooksPath).Select(item =>new { item, index =  cmbPieceLooks.Items.Add(Path.GetFileName(item ?? "")) }).Where(
 					item => (Path.GetFileName(item.item) == Settings.Default.PieceLook)).Select(item => item.index))
 			{
@@ -388,9 +387,8 @@ namespace ScacchiPainter
 		private void ReloadBoardSettings()
 		{
             Environment.CurrentDirectory = Application.StartupPath;
-			var sidee = PictureBoard.Width;
-			var sidew = sidee;
-			_myBoard.Size = new Size(sidew, sidee);
+			var side = PictureBoard.Width;
+			_myBoard.Size = new Size(side, side);
 			_myBoard.ShowFairyInfos = Settings.Default.ShowFairyesInfoInBoard;
 			_myBoard.WhiteCellsColor = Settings.Default.WhiteColor;
 			_myBoard.BlackCellsColor = Settings.Default.BlackColor;
