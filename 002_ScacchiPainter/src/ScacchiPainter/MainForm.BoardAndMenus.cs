@@ -833,7 +833,7 @@ namespace ScacchiPainter
         }
         #endregion
 
-        private void mnu_Click(object sender, EventArgs e)
+        private void recentFile_Click(object sender, EventArgs e)
         {
             var f = (ToolStripMenuItem)sender;
             this.OpenFile(f.Tag.ToString(), false);

@@ -92,17 +92,17 @@ namespace ScacchiPainter
 			recentToolStripMenuItem.DropDownItems.Clear();
 			List<string> collection = SettingManager.GetListOfLastOpenedFiles();
 
-			int tmpi = 0;
+			int count = 0;
 			foreach (string s in collection)
 			{
-				tmpi++;
+				count++;
 				ToolStripMenuItem t = new ToolStripMenuItem();
 				t.Tag = s;
-				t.Text = "&" + tmpi + " - " + Path.GetFileName(s);
-				t.Name = "recent_" + tmpi;
-				t.Click += mnu_Click;
+				t.Text = "&" + count + " - " + Path.GetFileName(s);
+				t.Name = "recent_" + count;
+				t.Click += recentFile_Click;
 				recentToolStripMenuItem.DropDownItems.Add(t);
-				if (tmpi == Settings.Default.MaxVisibleOpenedFiles) break;
+				if (count == Settings.Default.MaxVisibleOpenedFiles) break;
 			}
 		}
 
@@ -226,7 +226,6 @@ namespace ScacchiPainter
 			ofd.FileName = "";
 			ofd.Filter = Extensions.GetFullFilterString();
 			ofd.CheckFileExists = true;
-			ofd.CheckPathExists = true;
 			ofd.CheckPathExists = true;
 			ofd.FilterIndex = 1;
 
@@ -375,8 +374,7 @@ namespace ScacchiPainter
 			{
 				foreach (Twin c in _workingPosition.Twins)
 				{
-					string tagtext = c.ToString();
-					lstTwins.Items.Add(tagtext);
+					lstTwins.Items.Add(c.ToString());
 				}
 			}
 		}
@@ -452,8 +450,8 @@ namespace ScacchiPainter
 		{
 			DatabasePositions myNewDb = null;
 
-			frmSaveParams.SaveParmsResults res = ScacchiPainter.frmSaveParams.SaveParmsResults.ReplaceFile;
-			int posr = 0;
+			frmSaveParams.SaveParmsResults res = frmSaveParams.SaveParmsResults.ReplaceFile;
+			int numeroPosizione = 0;
 
 			if (_currentFileName == "" || _currentFileName == GlobalResource.NoName || !File.Exists(_currentFileName) || saveas)
 			{
@@ -474,11 +472,11 @@ namespace ScacchiPainter
 				{
 					myNewDb = new DatabasePositions(savefile.FileName);
 
-					using (var f = new ScacchiPainter.frmSaveParams(ScacchiPainter.frmSaveParams.TipiDiSalvataggio.Database, myNewDb.Count))
+					using (var f = new frmSaveParams(frmSaveParams.TipiDiSalvataggio.Database, myNewDb.Count))
 					{
 						if (f.ShowDialog() == DialogResult.Cancel) return;
 						res = f.SaveParmResult;
-						posr = f.NumeroPosizione;
+						numeroPosizione = f.NumeroPosizione;
 					}
 				}
 				_currentFileName = savefile.FileName;
@@ -493,16 +491,16 @@ namespace ScacchiPainter
 			{
 				switch (res)
 				{
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.Append:
+					case frmSaveParams.SaveParmsResults.Append:
 						_myDbPositions.InsertRange(0, myNewDb);
 						_myDbPositions.lastIndex = _currentPositionIndex += myNewDb.Count;
 						break;
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.Insert:
+					case frmSaveParams.SaveParmsResults.Insert:
 						_myDbPositions.AddRange(myNewDb);
 						break;
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.ReplaceSinglePosition:
-						myNewDb[posr] = _myDbPositions[_currentPositionIndex];
-						myNewDb.lastIndex = _currentPositionIndex = posr;
+					case frmSaveParams.SaveParmsResults.ReplaceSinglePosition:
+						myNewDb[numeroPosizione] = _myDbPositions[_currentPositionIndex];
+						myNewDb.lastIndex = _currentPositionIndex = numeroPosizione;
 						_myDbPositions = myNewDb;
 						break;
 				}
@@ -599,7 +597,7 @@ namespace ScacchiPainter
 			DatabasePositions myNewDb = null;
 
 			frmSaveParams.SaveParmsResults res = frmSaveParams.SaveParmsResults.ReplaceFile;
-			int posr = 0;
+			int numeroPosizione = 0;
 
 			var savefile = new SaveFileDialog
 			{
@@ -618,20 +616,18 @@ namespace ScacchiPainter
 			{
 				myNewDb = new DatabasePositions(savefile.FileName);
 
-				using (var f = new ScacchiPainter.frmSaveParams(ScacchiPainter.frmSaveParams.TipiDiSalvataggio.Database, myNewDb.Count))
+				using (var f = new frmSaveParams(frmSaveParams.TipiDiSalvataggio.Database, myNewDb.Count))
 				{
 					if (f.ShowDialog() == DialogResult.Cancel) return;
 					res = f.SaveParmResult;
-					posr = f.NumeroPosizione;
+					numeroPosizione = f.NumeroPosizione;
 				}
 			}
 
 			var fileName = savefile.FileName;
 
-			var temp = new DatabasePositions();
-			temp.Add(positionInfo);
-
-			var db = temp;
+			var db = new DatabasePositions();
+			db.Add(positionInfo);
 
 			db.lastIndex = 0;
 
@@ -639,14 +635,14 @@ namespace ScacchiPainter
 			{
 				switch (res)
 				{
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.Append:
+					case frmSaveParams.SaveParmsResults.Append:
 						db.InsertRange(0, myNewDb);
 						break;
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.Insert:
+					case frmSaveParams.SaveParmsResults.Insert:
 						db.AddRange(myNewDb);
 						break;
-					case ScacchiPainter.frmSaveParams.SaveParmsResults.ReplaceSinglePosition:
-						myNewDb[posr] = positionInfo;
+					case frmSaveParams.SaveParmsResults.ReplaceSinglePosition:
+						myNewDb[numeroPosizione] = positionInfo;
 						db = myNewDb;
 						break;
 				}
@@ -787,16 +783,16 @@ namespace ScacchiPainter
 
 			if (f.SelectedNotation != "" && RequestSave() == DialogResult.OK)
 			{
-				int tmpi = 0;
+				int index = 0;
 				foreach (PositionInfo pos in _myDbPositions)
 				{
 					if (pos.GetNotation(NotationTypes.AccademiaDelProblema) == f.SelectedNotation)
 					{
-						_currentPositionIndex = tmpi;
+						_currentPositionIndex = index;
 						LoadPosition();
 					}
 
-					tmpi++;
+					index++;
 				}
 			}
 			f.Dispose();
@@ -838,15 +834,15 @@ namespace ScacchiPainter
 			}
 		}
 
-		private void JumpToPosition(int p)
+		private void JumpToPosition(int posizione)
 		{
-			if (_myDbPositions.Count < p)
+			if (_myDbPositions.Count < posizione)
 			{
 				MessageBox.Show("The requested position is not in the file!");
 				txtPosition.Text = (_currentPositionIndex + 1).ToString();
 				return;
 			}
-			_currentPositionIndex = p - 1;
+			_currentPositionIndex = posizione - 1;
 			if (_currentPositionIndex < 0) _currentPositionIndex = 0;
 			LoadPosition();
 		}
@@ -868,9 +864,9 @@ namespace ScacchiPainter
 
 			if (MessageBox.Show(GlobalResource.ResourceManager.GetString("RemoveComposerConfirm"), "Scacchi Painter", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
-				int d = lstComposers.SelectedIndex;
-				lstComposers.Items.RemoveAt(d);
-				_workingPosition.Composers.RemoveAt(d);
+				int index = lstComposers.SelectedIndex;
+				lstComposers.Items.RemoveAt(index);
+				_workingPosition.Composers.RemoveAt(index);
 				HasChanged = true;
 			}
 		}
