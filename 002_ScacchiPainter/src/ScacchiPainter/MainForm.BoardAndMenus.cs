@@ -76,7 +76,7 @@ namespace ScacchiPainter
         #region "Eventi generali"
         private void Control_GotFocus(object sender, EventArgs e)
         {
-            _currentActiveControl = (object) sender;
+            _currentActiveControl = sender;
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -257,14 +257,14 @@ namespace ScacchiPainter
         {
             if (!_isfirstexec)
             {
-                int w1 = PictureBoard.Width;
+                int width = PictureBoard.Width;
 
                 ReloadBoardSettings();
                 PictureBoard.Image = _myBoard.GetCompleteBoard(_workingPosition);
                 PictureBoard.SizeMode = PictureBoxSizeMode.Zoom;
 
-                PictureBoard.Height = w1;
-                PictureBoard.Width = w1;
+                PictureBoard.Height = width;
+                PictureBoard.Width = width;
             }
 
             ScacchiPainter.Properties.Settings.Default.SplitterStartUpDistance = splitContainer.SplitterDistance;
@@ -273,11 +273,11 @@ namespace ScacchiPainter
 
         private void txtPosition_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsDigit(e.KeyChar)) & e.KeyChar != (char)13 & e.KeyChar != (char)8)
+            if (!(char.IsDigit(e.KeyChar)) & e.KeyChar != (char)Keys.Enter & e.KeyChar != (char)Keys.Back)
             {
                 e.KeyChar = new char();
             }
-            if (e.KeyChar == (char)13 & int.TryParse(txtPosition.Text, out int posizione) && RequestSave() == DialogResult.OK)
+            if (e.KeyChar == (char)Keys.Enter & int.TryParse(txtPosition.Text, out int posizione) && RequestSave() == DialogResult.OK)
             {
                 JumpToPosition(posizione);
             }
@@ -592,7 +592,7 @@ namespace ScacchiPainter
         private void pictureBox1_DragDrop(object sender, DragEventArgs e)
         {
             _myCursor.Visible = false;
-            if ((e.Data.GetDataPresent(typeof(Piece)) == true))
+            if (e.Data.GetDataPresent(typeof(Piece)))
             {
                 Piece pezzo = (Piece)e.Data.GetData(typeof(Piece));
 
@@ -651,16 +651,14 @@ namespace ScacchiPainter
                             break;
 
                         case GuiOperation.Copy:
-                            Piece originalpiece = pezzo;
-                            Piece clonepiece = new Piece(originalpiece.Type, originalpiece.Color, bloccorappresentazione.Column, bloccorappresentazione.Traverse, originalpiece.Rotation, originalpiece.FairyType, originalpiece.FairyAttribute);
+                            Piece clonepiece = new Piece(pezzo.Type, pezzo.Color, bloccorappresentazione.Column, bloccorappresentazione.Traverse, pezzo.Rotation, pezzo.FairyType, pezzo.FairyAttribute);
                             _workingPosition.AddPiece(clonepiece);
                             break;
 
                         case GuiOperation.Swap:
-                            Piece piece0 = pezzo;
-                            Piece piece1 = _workingPosition.GetPieceAtPosition(bloccorappresentazione);
-                            if (piece1 == null) _workingPosition.MovePiece(piece0, bloccorappresentazione);
-                            else _workingPosition.SwapPiece(piece0, piece1);
+                            Piece targetPiece = _workingPosition.GetPieceAtPosition(bloccorappresentazione);
+                            if (targetPiece == null) _workingPosition.MovePiece(pezzo, bloccorappresentazione);
+                            else _workingPosition.SwapPiece(pezzo, targetPiece);
                             break;
                     }
                 }
@@ -696,13 +694,13 @@ namespace ScacchiPainter
             if (x >= PictureBoard.Size.Width - margine) return null;
             if (y >= PictureBoard.Size.Height - margine) return null;
 
-            Size app = new Size(PictureBoard.Size.Width - 2 * margine, PictureBoard.Size.Height - 2 * margine);
+            Size area = new Size(PictureBoard.Size.Width - 2 * margine, PictureBoard.Size.Height - 2 * margine);
 
             x -= margine;
             y -= margine;
         
-            int altcell = app.Height / 8;
-            int largcell = app.Width / 8;
+            int altcell = area.Height / 8;
+            int largcell = area.Width / 8;
             
             int rest;
             int colonna = Math.DivRem(x, largcell, out rest);
@@ -712,11 +710,7 @@ namespace ScacchiPainter
             if (colonna < 0 || colonna > 7) return null;
             if (riga < 0 || riga > 7) return null;
 
-            var colonnaletteraINT = colonna;
-            var righanumeroINT = riga;
-
-            var nuovocelletlocation = new CellLocation((CellColumns) colonnaletteraINT, (CellRows) righanumeroINT);
-            return nuovocelletlocation;
+            return new CellLocation((CellColumns) colonna, (CellRows) riga);
         }
 
         private void pictureBox1_DragEnter(object sender, DragEventArgs e)
@@ -788,9 +782,9 @@ namespace ScacchiPainter
         private void Stampa(object sender, EventArgs e)
         {
 
-            var tmenu = sender.GetType();
+            var senderType = sender.GetType();
 
-            if (tmenu.Name == typeof(ToolStripButton).Name)
+            if (senderType.Name == typeof(ToolStripButton).Name)
             {
                 switch (((ToolStripButton)sender).Name)
                 {
@@ -810,7 +804,7 @@ namespace ScacchiPainter
 
             }
 
-            if (tmenu.Name == typeof(ToolStripMenuItem).Name)
+            if (senderType.Name == typeof(ToolStripMenuItem).Name)
             {
                 switch (((ToolStripMenuItem)sender).Name)
                 {
@@ -842,7 +836,6 @@ namespace ScacchiPainter
         private void aiuto(object sender, EventArgs e)
         {
             System.Windows.Forms.MessageBox.Show(GlobalResource.ResourceManager.GetString("HelpNotAvailable"));
-            return;
         }
 
         private void cmbPieceLooks_SelectedIndexChanged(object sender, EventArgs e)
