@@ -26,12 +26,12 @@ namespace ScacchiPainter
             if (lstComposers.SelectedIndex >= 0 && lstComposers.SelectedIndex < lstComposers.Items.Count - 1)
             {
                 var i = lstComposers.SelectedIndex;
-                var o = lstComposers.Items[i];
-                var p = _workingPosition.Composers[i];
+                var currentItem = lstComposers.Items[i];
+                var currentComposer = _workingPosition.Composers[i];
                 lstComposers.Items.RemoveAt(i);
                 _workingPosition.Composers.RemoveAt(i);
-                lstComposers.Items.Insert(i + 1, o);
-                _workingPosition.Composers.Insert(i + 1, p);
+                lstComposers.Items.Insert(i + 1, currentItem);
+                _workingPosition.Composers.Insert(i + 1, currentComposer);
                 HasChanged = true;
             }
         }
@@ -100,11 +100,11 @@ namespace ScacchiPainter
             {
                 var i = lstTwins.SelectedIndex;
                 var d = (string)lstTwins.SelectedItem;
-                var posT = _workingPosition.Twins[i];
+                var twin = _workingPosition.Twins[i];
                 lstTwins.Items.RemoveAt(i);
                 lstTwins.Items.Insert(i - 1, d);
                 _workingPosition.Twins.RemoveAt(i);
-                _workingPosition.Twins.Insert(i - 1, posT);
+                _workingPosition.Twins.Insert(i - 1, twin);
                 HasChanged = true;
             }
         }
@@ -115,11 +115,11 @@ namespace ScacchiPainter
             {
                 var i = lstTwins.SelectedIndex;
                 var d = (string)lstTwins.SelectedItem;
-                var posT = _workingPosition.Twins[i];
+                var twin = _workingPosition.Twins[i];
                 lstTwins.Items.RemoveAt(i);
                 lstTwins.Items.Insert(i + 1, d);
                 _workingPosition.Twins.RemoveAt(i);
-                _workingPosition.Twins.Insert(i + 1, posT);
+                _workingPosition.Twins.Insert(i + 1, twin);
                 HasChanged = true;
             }
         }
@@ -144,23 +144,23 @@ namespace ScacchiPainter
                 return;
             }
 
-            string punto = Settings.Default.PopeyePath;
+            string popeyePath = Settings.Default.PopeyePath;
 
-            if (!File.Exists(punto))
+            if (!File.Exists(popeyePath))
             {
                 MessageBox.Show(GlobalResource.ResourceManager.GetString("PopeyeEngineNotFound"));
 
                 return;
             }
             //Lista delle opzioni di popeye
-            List<string> punti = new List<string>();
-            punti.AddRange(Settings.Default.PopeyeOptions.Split(';'));
+            List<string> opzioni = new List<string>();
+            opzioni.AddRange(Settings.Default.PopeyeOptions.Split(';'));
             if (afterKey)
             {
-                punti.Add("PostKeyPlay");
+                opzioni.Add("PostKeyPlay");
             }
 
-            var testonotazione = _workingPosition.GetNotation(NotationTypes.Popeye, punti);
+            var testonotazione = _workingPosition.GetNotation(NotationTypes.Popeye, opzioni);
 
             if (Settings.Default.PreSolveEditNotation)
             {
@@ -176,7 +176,7 @@ namespace ScacchiPainter
                     testonotazione = edt.GetTextNotation();
                 }
             }
-            _myPopeye = new PopeyeInterface(punto, testonotazione, "");
+            _myPopeye = new PopeyeInterface(popeyePath, testonotazione, "");
             _myPopeye.DataReceived += MyPopeye_DataReceived;
             _myPopeye.Finished += MyPopeye_Finished;
           
@@ -221,9 +221,9 @@ namespace ScacchiPainter
 
             if (cause == Core.PopeyeInterface.StopCause.UserCancel)
             {
-                var s = txtSolution.TextLength;
+                var start = txtSolution.TextLength;
                 txtSolution.AppendText(GlobalResource.ResourceManager.GetString("UserCancelEngine"));
-                txtSolution.Select(s, txtSolution.TextLength);
+                txtSolution.Select(start, txtSolution.TextLength);
                 txtSolution.SelectionFont = new Font(txtSolution.Font, FontStyle.Italic);
                 txtSolution.Select(txtSolution.TextLength, txtSolution.TextLength);
                 txtSolution.SelectionFont = txtSolution.Font;
@@ -246,9 +246,9 @@ namespace ScacchiPainter
 
             var shortN = Settings.Default.ShortNotation;
             
-            var myString = e.TrimEnd().Replace("\r\n", "|").Replace("\r", "|").Replace("\n", "|").Split('|');
+            var lines = e.TrimEnd().Replace("\r\n", "|").Replace("\r", "|").Replace("\n", "|").Split('|');
 
-            foreach (var str in myString)
+            foreach (var str in lines)
             {
                 var cPos = txtSolution.TextLength;
                 lstDebugArea.Items.Add(str);
@@ -354,18 +354,18 @@ namespace ScacchiPainter
 
         private void LoadTags()
         {
-            var testo = new List<string>();
+            var tags = new List<string>();
 
-            var fileArray = _myDbPositions.Where(p => p.Tags != null).Select(p => p.Tags).ToList();
+            var tagLists = _myDbPositions.Where(p => p.Tags != null).Select(p => p.Tags).ToList();
 
-            foreach (var f in fileArray)
+            foreach (var f in tagLists)
             {
-                testo.AddRange(f);
+                tags.AddRange(f);
             }
 
             var col = new AutoCompleteStringCollection();
 
-            col.AddRange(testo.Distinct().ToArray());
+            col.AddRange(tags.Distinct().ToArray());
 
             txtTag.AutoCompleteCustomSource = col;
         }
