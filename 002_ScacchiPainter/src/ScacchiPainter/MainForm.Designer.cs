@@ -184,7 +184,7 @@ namespace ScacchiPainter
             this.neutralToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setRotationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.markCellToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.clearAllDecoratorsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearCellDecoratorsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tooltip = new System.Windows.Forms.ToolTip(this.components);
             this.menuStrip1.SuspendLayout();
             this.mnuTlbContext.SuspendLayout();
@@ -1621,7 +1621,7 @@ namespace ScacchiPainter
             this.setColorToolStripMenuItem,
             this.setRotationToolStripMenuItem,
             this.markCellToolStripMenuItem,
-            this.clearAllDecoratorsToolStripMenuItem});
+            this.clearCellDecoratorsToolStripMenuItem});
             this.cellComposingMenu.Name = "cellComposingMenu";
             this.cellComposingMenu.Size = new System.Drawing.Size(220, 136);
             // 
@@ -1686,11 +1686,11 @@ namespace ScacchiPainter
             this.markCellToolStripMenuItem.Text = "Decoratori della casa...";
             this.markCellToolStripMenuItem.Click += new System.EventHandler(this.markCellToolStripMenuItem_Click);
             // 
-            // clearAllDecoratorsToolStripMenuItem
+            // clearCellDecoratorsToolStripMenuItem
             // 
-            this.clearAllDecoratorsToolStripMenuItem.Name = "clearAllDecoratorsToolStripMenuItem";
-            this.clearAllDecoratorsToolStripMenuItem.Text = "Cancella i decoratori della casa";
-            this.clearAllDecoratorsToolStripMenuItem.Click += new System.EventHandler(this.clearAllDecoratorsToolStripMenuItem_Click);
+            this.clearCellDecoratorsToolStripMenuItem.Name = "clearCellDecoratorsToolStripMenuItem";
+            this.clearCellDecoratorsToolStripMenuItem.Text = "Cancella i decoratori della casa";
+            this.clearCellDecoratorsToolStripMenuItem.Click += new System.EventHandler(this.clearCellDecoratorsToolStripMenuItem_Click);
             // 
             // MainForm
             // 

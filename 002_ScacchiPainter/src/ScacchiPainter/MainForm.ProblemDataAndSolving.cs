@@ -653,7 +653,7 @@ namespace ScacchiPainter
             HasChanged = true;
         }
 
-        private void clearAllDecoratorsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void clearCellDecoratorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CancelDecoratorsCurrentCell();
             HasChanged = true;

@@ -77,7 +77,7 @@ namespace ScacchiPainter
 		private ToolStripMenuItem blackToolStripMenuItem;
 		private ToolStripMenuItem neutralToolStripMenuItem;
 		private ToolStripMenuItem markCellToolStripMenuItem;
-		private ToolStripMenuItem clearAllDecoratorsToolStripMenuItem;
+		private ToolStripMenuItem clearCellDecoratorsToolStripMenuItem;
 		private ToolStripStatusLabel txtDateTime;
 		private ToolStrip DrawingToolbar;
 		private ToolStripButton btnMode;
