@@ -280,15 +280,15 @@ namespace ScacchiPainter.Core
 
             if (rootelement.Attribute("lastIndex") != null)
             {
-                this._lastIndex = Convert.ToInt32(rootelement.Attribute("lastIndex").Value.ToString());
+                this._lastIndex = Convert.ToInt32(rootelement.Attribute("lastIndex").Value);
             }
             if (rootelement.Attribute("version") != null)
             {
-                this._version = new Version(rootelement.Attribute("version").Value.ToString());
+                this._version = new Version(rootelement.Attribute("version").Value);
             }
             if (rootelement.Attribute("name") != null)
             {
-                this._name = rootelement.Attribute("name").Value.ToString();
+                this._name = rootelement.Attribute("name").Value;
             }
 
             foreach (XElement posElem in rootelement.Elements("SP_Item"))
@@ -329,7 +329,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("PersonalID") != null)
                 {
-                    item.PersonalID = posElem.Attribute("PersonalID").Value.ToString();
+                    item.PersonalID = posElem.Attribute("PersonalID").Value;
                 }
                 else
                 {
@@ -337,7 +337,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("Maximum") != null)
                 {
-                    if (posElem.Attribute("Maximum").Value.ToString().ToLower().Trim() == "true")
+                    if (posElem.Attribute("Maximum").Value.ToLower().Trim() == "true")
                     {
                         item.ProblemInfo.IsMaximum = true;
                     }
@@ -352,7 +352,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("Serie") != null)
                 {
-                    if (posElem.Attribute("Serie").Value.ToString().ToLower().Trim() == "true")
+                    if (posElem.Attribute("Serie").Value.ToLower().Trim() == "true")
                     {
                         item.ProblemInfo.IsSerie = true;
                     }
@@ -367,7 +367,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("PrizeDescription") != null)
                 {
-                    item.PrizeDescription = posElem.Attribute("PrizeDescription").Value.ToString();
+                    item.PrizeDescription = posElem.Attribute("PrizeDescription").Value;
                 }
                 else
                 {
@@ -375,7 +375,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("PrizeRank") != null)
                 {
-                    item.PrizeRanking = Convert.ToInt16(posElem.Attribute("PrizeRank").Value.ToString());
+                    item.PrizeRanking = Convert.ToInt16(posElem.Attribute("PrizeRank").Value);
                 }
                 else
                 {
@@ -384,15 +384,15 @@ namespace ScacchiPainter.Core
                 //Per rendere compatibili i contest di un vecchio file
                 if (posElem.Attribute("PriceDescription") != null)
                 {
-                    item.PrizeDescription = posElem.Attribute("PriceDescription").Value.ToString();
+                    item.PrizeDescription = posElem.Attribute("PriceDescription").Value;
                 }
                 if (posElem.Attribute("PriceRank") != null)
                 {
-                    item.PrizeRanking = Convert.ToInt16(posElem.Attribute("PriceRank").Value.ToString());
+                    item.PrizeRanking = Convert.ToInt16(posElem.Attribute("PriceRank").Value);
                 }
                 if (posElem.Attribute("Source") != null)
                 {
-                    item.Source = posElem.Attribute("Source").Value.ToString();
+                    item.Source = posElem.Attribute("Source").Value;
                 }
                 else
                 {
@@ -415,7 +415,7 @@ namespace ScacchiPainter.Core
                 }
                 if (posElem.Attribute("CompleteStipulationDesc") != null)
                 {
-                    item.ProblemInfo.OtherTypeDesc = posElem.Attribute("CompleteStipulationDesc").Value.ToString();
+                    item.ProblemInfo.OtherTypeDesc = posElem.Attribute("CompleteStipulationDesc").Value;
                 }
                 else
                 {
@@ -472,7 +472,7 @@ namespace ScacchiPainter.Core
 
                     if (authorElem.Element("Address") != null)
                     {
-                        composerInfo.Address = authorElem.Element("Address").Value.ToString();
+                        composerInfo.Address = authorElem.Element("Address").Value;
                     }
                     else
                     {
@@ -480,7 +480,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("City") != null)
                     {
-                        composerInfo.City = authorElem.Element("City").Value.ToString();
+                        composerInfo.City = authorElem.Element("City").Value;
                     }
                     else
                     {
@@ -488,7 +488,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("Country") != null)
                     {
-                        composerInfo.Country = authorElem.Element("Country").Value.ToString();
+                        composerInfo.Country = authorElem.Element("Country").Value;
                     }
                     else
                     {
@@ -496,7 +496,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("NameAndSurname") != null)
                     {
-                        composerInfo.NameAndSurname = authorElem.Element("NameAndSurname").Value.ToString();
+                        composerInfo.NameAndSurname = authorElem.Element("NameAndSurname").Value;
                     }
                     else
                     {
@@ -504,7 +504,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("Phone") != null)
                     {
-                        composerInfo.Phone = authorElem.Element("Phone").Value.ToString();
+                        composerInfo.Phone = authorElem.Element("Phone").Value;
                     }
                     else
                     {
@@ -512,7 +512,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("StateOrProvince") != null)
                     {
-                        composerInfo.StateOrProvince = authorElem.Element("StateOrProvince").Value.ToString();
+                        composerInfo.StateOrProvince = authorElem.Element("StateOrProvince").Value;
                     }
                     else
                     {
@@ -520,7 +520,7 @@ namespace ScacchiPainter.Core
                     }
                     if (authorElem.Element("ZipCode") != null)
                     {
-                        composerInfo.ZipCode = authorElem.Element("ZipCode").Value.ToString();
+                        composerInfo.ZipCode = authorElem.Element("ZipCode").Value;
                     }
                     else
                     {
@@ -539,7 +539,7 @@ namespace ScacchiPainter.Core
 
                     if (twinElem.Attribute("ValueA") != null)
                     {
-                        twinInfo.Value1 = twinElem.Attribute("ValueA").Value.ToString();
+                        twinInfo.Value1 = twinElem.Attribute("ValueA").Value;
                     }
                     else
                     {
@@ -547,7 +547,7 @@ namespace ScacchiPainter.Core
                     }
                     if (twinElem.Attribute("ValueB") != null)
                     {
-                        twinInfo.Value2 = twinElem.Attribute("ValueB").Value.ToString();
+                        twinInfo.Value2 = twinElem.Attribute("ValueB").Value;
                     }
                     else
                     {
@@ -555,7 +555,7 @@ namespace ScacchiPainter.Core
                     }
                     if (twinElem.Attribute("ValueC") != null)
                     {
-                        twinInfo.Value3 = twinElem.Attribute("ValueC").Value.ToString();
+                        twinInfo.Value3 = twinElem.Attribute("ValueC").Value;
                     }
                     else
                     {
@@ -591,7 +591,7 @@ namespace ScacchiPainter.Core
                         string condition = "";
                         if (conditionElem.Attribute("Value") != null)
                         {
-                            condition = conditionElem.Attribute("Value").Value.ToString();
+                            condition = conditionElem.Attribute("Value").Value;
                         }
                         else
                         {
@@ -617,7 +617,7 @@ namespace ScacchiPainter.Core
                         string tagValue = "";
                         if (tagElem.Attribute("Value") != null)
                         {
-                            tagValue = tagElem.Attribute("Value").Value.ToString();
+                            tagValue = tagElem.Attribute("Value").Value;
                         }
                         else
                         {
@@ -658,7 +658,7 @@ namespace ScacchiPainter.Core
                             dec.Type = (DecoratorType)(Enum.Parse(typeof(DecoratorType), decoratorElem.Attribute("Type").Value));
                             dec.Column = (CellColumns)Enum.Parse(typeof(CellColumns), decoratorElem.Attribute("Column").Value.Trim());
                             dec.Traverse = (CellRows)Enum.Parse(typeof(CellRows), decoratorElem.Attribute("Traverse").Value.Trim());
-                            dec.Value = decoratorElem.Attribute("Value").Value.ToString();
+                            dec.Value = decoratorElem.Attribute("Value").Value;
 
                             item.CellDecorators.Add(dec);
                         }

@@ -187,7 +187,7 @@ namespace ScacchiPainter.Core
         private TwinSequenceTypes _twinsequence;
         #endregion
 
-        #region Cotstructors
+        #region Constructors
 
         public PositionInfo()
         {
