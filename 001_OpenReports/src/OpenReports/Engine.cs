@@ -28,7 +28,7 @@ namespace OpenReports
 		public Engine()
 		{
 			_document = new Document("NewDocument");
-			_adddSystemFontPaths();
+			_addSystemFontPaths();
 		}
 		
 		/// <summary>
@@ -44,7 +44,7 @@ namespace OpenReports
 			{
 				throw (new Exception("Wrong document version, expected version: 0.1.1.0"));
 			}
-			_adddSystemFontPaths();
+			_addSystemFontPaths();
 		}
 		
 		/// <summary>
@@ -70,7 +70,7 @@ namespace OpenReports
 			{
 				throw (new Exception("Wrong document version, expected version: 0.1.1.0"));
 			}
-			_adddSystemFontPaths();
+			_addSystemFontPaths();
 		}
 		
 		public DataSet DataSet
@@ -445,7 +445,7 @@ namespace OpenReports
 			}
 		}
 
-		private void _adddSystemFontPaths()
+		private void _addSystemFontPaths()
 		{
 			switch (Environment.OSVersion.Platform)
 			{
