@@ -167,7 +167,7 @@ namespace OpenReports
         public override void PrintMe(PdfContentByte cb)
         {
             iTextPen pen = new iTextPen(_borderSize);
-            pen.SetForegroung(_borderColor);
+            pen.SetForeground(_borderColor);
             if (_fill)
             {
                 pen.SetBackground(_backgroundColor);

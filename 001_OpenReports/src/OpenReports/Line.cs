@@ -110,7 +110,7 @@ namespace OpenReports
         public override void PrintMe(PdfContentByte cb)
         {           
             iTextPen p = new iTextPen(_penSize);
-            p.SetForegroung(_color);
+            p.SetForeground(_color);
             cb.FromTopDrawLine(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _x1.MillimetersToPoint(), _y1.MillimetersToPoint());
             
         }

@@ -155,7 +155,7 @@ namespace OpenReports
         public override void PrintMe(PdfContentByte cb)
         {
             iTextPen p = new iTextPen(_borderSize);
-            p.SetForegroung(_borderColor);
+            p.SetForeground(_borderColor);
             if (_fill)
             {
                 p.SetBackground(_backgroundColor);

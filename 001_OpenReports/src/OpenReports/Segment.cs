@@ -115,7 +115,7 @@ namespace OpenReports
         public override void PrintMe(PdfContentByte cb)
         {
             iTextPen p = new iTextPen(_penSize);
-            p.SetForegroung(_color);
+            p.SetForeground(_color);
             cb.FromTopDrawSegment(p, _x.MillimetersToPoint(), _y.MillimetersToPoint(), _lenght.MillimetersToPoint(), _angle);
             
         }

@@ -60,22 +60,22 @@ namespace iTextSharp.text
             _foreground = System.Drawing.Color.FromArgb(r, g, b);
         }
 
-        public void SetForegroung(int r, int g, int b, int alpha)
+        public void SetForeground(int r, int g, int b, int alpha)
         {
             _foreground = System.Drawing.Color.FromArgb(alpha, r, g, b);
         }
 
-        public void SetForegroung(int r, int g, int b)
+        public void SetForeground(int r, int g, int b)
         {
             _foreground = System.Drawing.Color.FromArgb(r, g, b);
         }
 
-        public void SetForegroung(BaseColor color)
+        public void SetForeground(BaseColor color)
         {
             _foreground = System.Drawing.Color.FromArgb(color.R, color.G, color.B);
         }
 
-        public void SetForegroung(System.Drawing.Color color)
+        public void SetForeground(System.Drawing.Color color)
         {
             _foreground = color;
         }
