@@ -26,7 +26,7 @@ namespace OpenReports
             _rearcover = new DocumentCover(DocumentCover.CoverType.Rear);
             _settings = new DocumentSettings(210f, 297f, OrientationTypes.Portrait);
             _reports = new DocumentReportCollection();
-            _syncronize();
+            _synchronize();
         }
         public Document(XDocument verifieddocument)
         {
@@ -67,7 +67,7 @@ namespace OpenReports
             set { _reports = value; }
         }
 
-        private void _syncronize()
+        private void _synchronize()
         {
             _documento = new XDocument();
             XElement root = new XElement("OpenReports");
@@ -81,7 +81,7 @@ namespace OpenReports
         }
         public string GetXmlString()
         {
-            _syncronize();
+            _synchronize();
             return Utility.GetXmlString(_documento);
         }
     }

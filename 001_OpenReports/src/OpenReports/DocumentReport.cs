@@ -36,7 +36,7 @@ namespace OpenReports
             _reportFooter = new ReportHF(ReportHF.ReportHFTypes.Footer);
             _pageFooter = new PageHF(PageHF.PageHFTypes.Footer);
             _details = new ReportDetailCollection();
-            _syncronize();
+            _synchronize();
         }
         public DocumentReport(XElement report)
         {
@@ -54,7 +54,7 @@ namespace OpenReports
             {
                 _details.Add(new ReportDetail(ele));
             }
-            _syncronize();
+            _synchronize();
         }
 
         public string DefaultFont
@@ -75,7 +75,7 @@ namespace OpenReports
         public string Source { get { return _src; } set { _src = value; } }
         public string OrderBy { get { return _orderby; } set { _orderby = value; } }
 
-        private void _syncronize()
+        private void _synchronize()
         {
             _element = new XElement("DocumentReport");
             _element.SetAttributeValue("id", _id);
@@ -99,12 +99,12 @@ namespace OpenReports
 
         public XElement GetXmlElement()
         {
-            _syncronize();
+            _synchronize();
             return _element;
         }
         public string GetXmlString()
         {
-            _syncronize();
+            _synchronize();
             return Utility.GetXmlString(_element);
         }
     }

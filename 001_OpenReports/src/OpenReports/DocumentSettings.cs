@@ -81,7 +81,7 @@ namespace OpenReports
             //Traccio l'orientamento in base alle dimensioni
             _orientation = (_height >= width) ? OrientationTypes.Portrait : OrientationTypes.Landscape;
             //Sincronizzo per creare _element
-            _syncronize();
+            _synchronize();
         }
 
         public DocumentSettings(float width, float height, OrientationTypes orientation)
@@ -90,7 +90,7 @@ namespace OpenReports
             _width = width;
             Orientation = orientation;
             //Sincronizzo per creare _element
-            _syncronize();
+            _synchronize();
         }
 
         public DocumentSettings(XElement settings)
@@ -115,7 +115,7 @@ namespace OpenReports
                 foreach (XElement ele in pars.Elements())
                     _parameters.Add(new Parameter(ele.Attribute("Name").Value, (FieldType)Enum.Parse(typeof(FieldType), ele.Attribute("Type").Value)));
             }
-            _syncronize();
+            _synchronize();
         }
 
 
@@ -146,7 +146,7 @@ namespace OpenReports
         public ParameterCollection Parameters { get { return _parameters; } set { _parameters = value; } }
         public string DefaultFont { get { return _defaultFont; } set { _defaultFont = value; } }
 
-        private void _syncronize()
+        private void _synchronize()
         {
             _element.RemoveAll();
             _element.SetElementValue("DocumentName", _documentName);
@@ -182,12 +182,12 @@ namespace OpenReports
 
         public string GetXmlString()
         {
-            _syncronize();
+            _synchronize();
             return Utility.GetXmlString(_element);
         }
         public XElement GetXmlElement()
         {
-            _syncronize();
+            _synchronize();
             return _element;
         }
 

@@ -77,7 +77,7 @@ namespace OpenReports
             {
                 _fill = false;
             }
-            _syncronize();
+            _synchronize();
         }
         public float Height
         {
@@ -145,9 +145,9 @@ namespace OpenReports
                 _fill = value;
             }
         }
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             _element.SetAttributeValue("BorderColor", Utility.ConvertToARGBString(_borderColor));
             _element.SetAttributeValue("BorderSize", _borderSize);
             _element.SetAttributeValue("BackgroundColor", Utility.ConvertToARGBString(_backgroundColor));

@@ -76,7 +76,7 @@ namespace OpenReports
             {
                 _binding = element.Attribute("Binding").Value;
             }
-            _syncronize();
+            _synchronize();
         }
 
         public float Height
@@ -173,9 +173,9 @@ namespace OpenReports
             set { _binding = value; }
         }
 
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             _element.SetAttributeValue("HorizontalAlign", Enum.GetName(typeof(HorizontalAlignment), _horizontalAlign));
             _element.SetAttributeValue("VerticalAlign", Enum.GetName(typeof(VerticalAlignment), _verticalAlign));
             _element.SetAttributeValue("Stretch", _stretch);

@@ -60,7 +60,7 @@ namespace OpenReports
                 _penSize = 1;
             }   
 
-            _syncronize();
+            _synchronize();
         }
 
         //La coordinata X si riferisce al punto iniziale della linea
@@ -89,9 +89,9 @@ namespace OpenReports
             set { _penSize = value; }
         }        
 
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             
             _element.SetAttributeValue("Color", _color.ConvertToARGBString());
             _element.SetAttributeValue("PenSize", _penSize);

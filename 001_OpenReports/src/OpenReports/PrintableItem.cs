@@ -51,7 +51,7 @@ namespace OpenReports
         public PrintableItem(string id)
         {   
             _id = id;
-            this._syncronize();
+            this._synchronize();
         }
 
         public PrintableItem(XElement element)
@@ -95,13 +95,13 @@ namespace OpenReports
 
         public string GetXmlString()
         {
-            _syncronize();
+            _synchronize();
             return _element.GetXmlString();
         }
 
         public XElement GetXmlElement()
         {
-            _syncronize();
+            _synchronize();
             return _element;
         }
 
@@ -129,7 +129,7 @@ namespace OpenReports
             set { _zIndex = value; }
         }
 
-        protected virtual void _syncronize()
+        protected virtual void _synchronize()
         {
             _element = new XElement(Enum.GetName(typeof(PrintableItemsTypes), Type));
             _element.SetAttributeValue("X", _x);

@@ -87,7 +87,7 @@ namespace OpenReports
                 _fill = false;
             }
 
-            _syncronize();
+            _synchronize();
             
         }
 
@@ -131,9 +131,9 @@ namespace OpenReports
             set { _fill = value; }
         }        
 
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
            
             
             _element.SetAttributeValue("BorderColor", _borderColor.ConvertToARGBString());

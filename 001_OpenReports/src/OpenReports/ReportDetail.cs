@@ -12,19 +12,19 @@ namespace OpenReports
         public ReportDetail(string id)
         {
             _id = id;
-            _syncronize();
+            _synchronize();
         }
         public ReportDetail(XElement elemento)
             : base(elemento)
         {
             _id = elemento.Attribute("id").Value;
-            _syncronize();
+            _synchronize();
         }
 
         public string ID { get { return _id; } set { _id = value; } }
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             _element.SetAttributeValue("id", _id);
         }
         public override ReportItemTypes Type

@@ -25,7 +25,7 @@ namespace OpenReports
             _print = true;
             _printableItems = new PrintableItemCollection();
             _element = new XElement("ReportItem");
-            _syncronize();
+            _synchronize();
         }
         public ReportItem(XElement element)
         {
@@ -41,7 +41,7 @@ namespace OpenReports
             set { _defaultFont = value; }
         }
 
-        protected virtual void _syncronize()
+        protected virtual void _synchronize()
         {
             _element = new XElement(Enum.GetName(typeof(ReportItemTypes),Type));
             _element.SetAttributeValue("Height", _height);
@@ -55,12 +55,12 @@ namespace OpenReports
 
         public string GetXmlString()
         {
-            _syncronize();
+            _synchronize();
             return Utility.GetXmlString(_element);
         }
         public XElement GetXmlElement()
         {
-            _syncronize();
+            _synchronize();
             return _element;
         }
 

@@ -64,7 +64,7 @@ namespace OpenReports
                 _penSize = 1;
             }
 
-            _syncronize();
+            _synchronize();
        
         }
 
@@ -94,9 +94,9 @@ namespace OpenReports
             set { _penSize = value; }
         }        
 
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             
             _element.SetAttributeValue("Color", _color.ConvertToARGBString());
             _element.SetAttributeValue("PenSize", _penSize);

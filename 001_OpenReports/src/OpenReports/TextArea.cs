@@ -256,9 +256,9 @@ namespace OpenReports
             }
         }
 
-        protected override void _syncronize()
+        protected override void _synchronize()
         {
-            base._syncronize();
+            base._synchronize();
             _element.SetAttributeValue("TextAlign", Enum.GetName(typeof(TextAlignment), _horizontalAlign));
             string txtFlags = "";
             foreach (int flag in Enum.GetValues(typeof(System.Drawing.StringFormatFlags)))
