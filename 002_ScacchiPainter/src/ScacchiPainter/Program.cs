@@ -33,7 +33,7 @@ namespace ScacchiPainter
 					File.Copy("FairyDb.xml", targetPath);
 				}
 				
-				Settings.Default.PathOfFairyDB = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + sep + "FairyDB.xml";
+				Settings.Default.PathOfFairyDB = targetPath;
 				
 				SettingManager.SalvaImpostazioni();
 			}
