@@ -379,7 +379,6 @@ namespace ScacchiPainter
                         {
                             pb.DoDragDrop(p, DragDropEffects.Move);
                         }
-                        _dragmovestartingcell = null;
                     }
                 }
             }
@@ -727,6 +726,7 @@ namespace ScacchiPainter
 
             Piece pezzo = GetPieceForPictureBox(pictureBox);
 
+            _dragmovestartingcell = null;
             pictureBox.DoDragDrop(pezzo, DragDropEffects.All);
         }
         #endregion
